@@ -1,4 +1,3 @@
-using OrderClass;
 using System;
 using System.Collections.Generic;
 namespace QuickOrder
@@ -37,6 +36,11 @@ namespace QuickOrder
         int RollBackOrder(string strFundAcc, string strCode, int iPty, Ice.Current current__);
         int HeartBeat(string strFundAcc, out string strErrInfo, Ice.Current current__);
         int Logout(string strFundAcc, Ice.Current current__);
+    }
+
+    [System.CodeDom.Compiler.GeneratedCode("slice2cs", "3.5.1")]
+    public interface Publisher : Ice.Object, PublisherOperations_, PublisherOperationsNC_
+    {
     }
 
     [System.CodeDom.Compiler.GeneratedCode("slice2cs", "3.5.1")]

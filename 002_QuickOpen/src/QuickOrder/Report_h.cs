@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using OrderClass;
 
 namespace QuickOrder
 {
@@ -16,6 +15,11 @@ namespace QuickOrder
     {
         void ReportOrder(ReportStruct rs, Ice.Current current__);
         void LoginCallBack(bool bSuccess, string strErrInfo, Ice.Current current__);
+    }
+
+    [System.CodeDom.Compiler.GeneratedCode("slice2cs", "3.5.1")]
+    public interface Report : Ice.Object, ReportOperations_, ReportOperationsNC_
+    {
     }
 
     [System.CodeDom.Compiler.GeneratedCode("slice2cs", "3.5.1")]
