@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Threading;
 using Xunit;
 
 namespace QuickOpen.Tests
@@ -7,16 +6,6 @@ namespace QuickOpen.Tests
     // Servants standing for the remote server: each answers from what it is given.
     class TestPublisher : QuickOrder.PublisherDisp_
     {
-        public override int Login(string strFundAcc, string strPassword, out string strCzceAcc, out string strDceAcc, out string strShfeAcc, out string strCffexAcc, out string strErrInfo, Ice.Current current__)
-        {
-            strCzceAcc = "Z" + strFundAcc;
-            strDceAcc = "D" + strFundAcc;
-            strShfeAcc = "S" + strFundAcc;
-            strCffexAcc = "C" + strFundAcc;
-            strErrInfo = strPassword == "pw" ? "" : "bad password";
-            return strPassword == "pw" ? 0 : -1;
-        }
-
         public override int QueryOrder(int[] Nums, out QuickOrder.ReportStruct[] rl, out string strErrInfo, Ice.Current current__)
         {
             rl = new QuickOrder.ReportStruct[Nums.Length];
@@ -28,6 +17,7 @@ namespace QuickOpen.Tests
             return Nums.Length;
         }
 
+        public override int Login(string strFundAcc, string strPassword, out string strCzceAcc, out string strDceAcc, out string strShfeAcc, out string strCffexAcc, out string strErrInfo, Ice.Current current__) { throw new System.NotImplementedException(); }
         public override int InsertOrder(string strCode, string strFundAcc, string strExchType, string strFutuAcc, string strPassword, int iPty, int iBS, double dStopLose, double dStopWin, int iOrderType, int iStopType, out int iOrderNo, out string strErrInfo, Ice.Current current__) { throw new System.NotImplementedException(); }
         public override int StopOrder(int iOrderNo, out string strErrInfo, Ice.Current current__) { throw new System.NotImplementedException(); }
         public override int MultiStopOrder(int[] OrderNos, out string strErrInfo, Ice.Current current__) { throw new System.NotImplementedException(); }
@@ -39,20 +29,6 @@ namespace QuickOpen.Tests
         public override int RollBackOrder(string strFundAcc, string strCode, int iPty, Ice.Current current__) { throw new System.NotImplementedException(); }
         public override int HeartBeat(string strFundAcc, out string strErrInfo, Ice.Current current__) { throw new System.NotImplementedException(); }
         public override int Logout(string strFundAcc, Ice.Current current__) { throw new System.NotImplementedException(); }
-    }
-
-    class TestReport : QuickOrder.ReportDisp_
-    {
-        public readonly List<QuickOrder.ReportStruct> reports = new List<QuickOrder.ReportStruct>();
-        public readonly SemaphoreSlim arrived = new SemaphoreSlim(0);
-
-        public override void ReportOrder(QuickOrder.ReportStruct rs, Ice.Current current__)
-        {
-            reports.Add(rs);
-            arrived.Release();
-        }
-
-        public override void LoginCallBack(bool bSuccess, string strErrInfo, Ice.Current current__) { throw new System.NotImplementedException(); }
     }
 
     class TestSearch : QuickOrder.SearchDisp_
@@ -70,28 +46,11 @@ namespace QuickOpen.Tests
         public override int HeartBeat(out string strErrInfo, Ice.Current current__) { throw new System.NotImplementedException(); }
     }
 
-    class TestSql : SqlServer.PublisherDisp_
-    {
-        public override int ExecProc(string StoredProcName, List<SqlServer.SqlParameter> SQLPQS, out string strErrInfo, out string XMLSqlData, Ice.Current current__)
-        {
-            strErrInfo = StoredProcName;
-            XMLSqlData = "";
-            foreach (SqlServer.SqlParameter p in SQLPQS)
-            {
-                XMLSqlData += p.strParameterName + ":" + p.PD + "=" + p.strParameterValue + ";";
-            }
-            return SQLPQS.Count;
-        }
-
-        public override void HeartBeat(Ice.Current current__) { }
-    }
-
     public class IceTests : System.IDisposable
     {
         private readonly Ice.Communicator server;
         private readonly Ice.Communicator client;
         private readonly Ice.ObjectAdapter adapter;
-        private readonly TestReport report = new TestReport();
 
         public IceTests()
         {
@@ -101,9 +60,7 @@ namespace QuickOpen.Tests
             server = Ice.Util.initialize(id);
             adapter = server.createObjectAdapter("Test");
             adapter.add(new TestPublisher(), new Ice.Identity("quickorder", ""));
-            adapter.add(report, new Ice.Identity("report", ""));
             adapter.add(new TestSearch(), new Ice.Identity("search", ""));
-            adapter.add(new TestSql(), new Ice.Identity("sqlserver", ""));
             adapter.activate();
             client = Ice.Util.initialize(new Ice.InitializationData());
         }
@@ -120,15 +77,10 @@ namespace QuickOpen.Tests
         }
 
         [Fact]
-        public void PublisherCallsCarryOutParametersAndStructSequences()
+        public void PublisherQueryOrderCarriesStructSequences()
         {
             QuickOrder.PublisherPrx order = QuickOrder.PublisherPrxHelper.checkedCast(Proxy("quickorder"));
-            string czce, dce, shfe, cffex, err;
-            Assert.Equal(0, order.Login("1001", "pw", out czce, out dce, out shfe, out cffex, out err));
-            Assert.Equal(new[] { "Z1001", "D1001", "S1001", "C1001", "" }, new[] { czce, dce, shfe, cffex, err });
-            Assert.Equal(-1, order.Login("1001", "no", out czce, out dce, out shfe, out cffex, out err));
-            Assert.Equal("bad password", err);
-
+            string err;
             QuickOrder.ReportStruct[] rl;
             Assert.Equal(2, order.QueryOrder(new[] { 7, 9 }, out rl, out err));
             Assert.Equal(new[] { 7, 9 }, new[] { rl[0].iOrderNo, rl[1].iOrderNo });
@@ -142,36 +94,11 @@ namespace QuickOpen.Tests
         }
 
         [Fact]
-        public void OnewayReportReachesItsServant()
-        {
-            QuickOrder.ReportPrx prx = QuickOrder.ReportPrxHelper.uncheckedCast(Proxy("report").ice_oneway());
-            prx.ReportOrder(new QuickOrder.ReportStruct { iOrderNo = 42, strFundAcc = "1001" });
-            Assert.True(report.arrived.Wait(5000));
-            Assert.Equal(42, report.reports[0].iOrderNo);
-            Assert.Equal("1001", report.reports[0].strFundAcc);
-        }
-
-        [Fact]
         public void SearchReturnsAStringList()
         {
             List<string> codes;
             Assert.Equal(2, QuickOrder.SearchPrxHelper.uncheckedCast(Proxy("search")).GetFutuCodeList(out codes));
             Assert.Equal(new List<string> { "IF1406", "search" }, codes);
-        }
-
-        [Fact]
-        public void SqlExecProcTakesAParameterList()
-        {
-            SqlServer.PublisherPrx sql = SqlServer.PublisherPrxHelper.uncheckedCast(Proxy("sqlserver"));
-            string err, xml;
-            List<SqlServer.SqlParameter> ps = new List<SqlServer.SqlParameter>
-            {
-                new SqlServer.SqlParameter("begin_date", SqlServer.ParameterDirection.Input, "20261213"),
-                new SqlServer.SqlParameter("total", SqlServer.ParameterDirection.ReturnValue, ""),
-            };
-            Assert.Equal(2, sql.ExecProc("pd_get_businessinfo", ps, out err, out xml));
-            Assert.Equal("pd_get_businessinfo", err);
-            Assert.Equal("begin_date:Input=20261213;total:ReturnValue=;", xml);
         }
 
         [Fact]

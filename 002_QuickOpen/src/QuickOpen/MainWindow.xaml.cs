@@ -17,6 +17,7 @@ namespace QuickOpen
     using System.Runtime.InteropServices;
     using System.Diagnostics;
     using ctpMdAPI;
+    using OrderInfo = QuickOrder.OrderInfo;
 
     public partial class MainWindow : Window
     {

@@ -899,6 +899,118 @@ namespace QuickOpen
             }
         }
 
+        /// <summary>
+        /// The chart's series: the floating profit in points (LineKey), the stop-win line above
+        /// and the stop-loss line below it.
+        /// </summary>
+        void InitChart()
+        {
+            for (int i = 0; i < 3; i++)
+            {
+                LineSeries ls = new LineSeries();
+                ls.IndependentValuePath = "Key";
+                ls.DependentValuePath = "Value";
+                ProfitChart.Series.Add(ls);
+            }
+            FreshChart();
+        }
+
+        void FreshChart()
+        {
+            InitKey();
+            ((LineSeries)ProfitChart.Series[0]).ItemsSource = LineKey.ToArray();
+            ((LineSeries)ProfitChart.Series[1]).ItemsSource = StopWinLineKey.ToArray();
+            ((LineSeries)ProfitChart.Series[2]).ItemsSource = StopLoseLineKey.ToArray();
+        }
+
+        /// <summary>
+        /// Called every second by MainWindow. Queries the reports of this page's orders in one
+        /// batch and rebuilds the holding from MyClient.ReportInfos. An order that failed or whose
+        /// position is fully dropped leaves OrderList; its profit (price difference times lots
+        /// times units per lot, 0 when failed) goes to lprofit, FreshLabel and config.dProfit,
+        /// which holds only what this pass realised.
+        /// </summary>
+        public void Refresh()
+        {
+            string strErrInfo = "";
+            LPriceLabel.Content = "最新价 " + config.dLastPrice.ToString("0.00");
+            Range_Label.Content = "跌停 " + config.dLimitedLowPrice.ToString("0.00") + "  涨停 " + config.dLimitedHighPrice.ToString("0.00");
+            PriceLB.Content = config.dLastPrice.ToString("0.00");
+
+            for (int i = 0; i < config.OrderList.Count; i++)
+                MyClient.client.QueryOrder(config.OrderList[i].iOrderNo, config.OrderList.Count, out strErrInfo);
+
+            int iHold = 0;
+            double dHoldSum = 0, dWinSum = 0, dLoseSum = 0;
+            List<int> FinalNos = new List<int>();
+            config.iBS = 0;
+            config.dProfit = 0;
+            lock (MyClient.ReportInfos)
+            {
+                for (int i = config.OrderList.Count - 1; i >= 0; i--)
+                {
+                    OrderValue ov = config.OrderList[i];
+                    if (!MyClient.ReportInfos.ContainsKey(ov.iOrderNo))
+                        continue;
+
+                    QuickOrder.ReportStruct rs = MyClient.ReportInfos[ov.iOrderNo].rs;
+                    int iLeft = rs.iHoldPty - rs.iDropPty;
+                    if (rs.bFailed != 0 || (rs.iDropPty > 0 && iLeft <= 0))
+                    {
+                        if (rs.bFailed != 0)
+                            MyClient.mainUI.statuslabel.Content = rs.strFailedInfo;
+                        else
+                            ov.dProfit = (rs.dDropPrice - rs.dHoldPrice) * rs.iDropPty * config.iAmountPerHand * (rs.iBS == 2 ? -1 : 1);
+                        lprofit[ov.iOrderNo] = ov.dProfit;
+                        config.dProfit += ov.dProfit;
+                        FinalNos.Add(ov.iOrderNo);
+                        config.OrderList.RemoveAt(i);
+                    }
+                    else if (iLeft > 0)
+                    {
+                        iHold += iLeft;
+                        dHoldSum += iLeft * rs.dHoldPrice;
+                        dWinSum += iLeft * rs.dStopWin;
+                        dLoseSum += iLeft * rs.dStopLose;
+                        config.iBS = rs.iBS;
+                    }
+                }
+            }
+
+            // Averages weighted by the lots still held; all 0 without a holding.
+            config.iTotalHold = iHold;
+            config.dAvgHoldPrice = dHoldSum / Math.Max(iHold, 1);
+            config.dAvgStopWin = dWinSum / Math.Max(iHold, 1);
+            config.dAvgStopLose = dLoseSum / Math.Max(iHold, 1);
+            config.dEntrustStopWin = config.dAvgStopWin;
+            config.dEntrustStopLose = -config.dAvgStopLose;
+
+            double dPoint = 0;
+            if (iHold > 0 && config.dLastPrice > 0)
+                dPoint = (config.dLastPrice - config.dAvgHoldPrice) * (config.iBS == 2 ? -1 : 1);
+            double dFloat = dPoint * iHold * config.iAmountPerHand;
+            Hold_label.Content = "持仓 " + iHold;
+            profit_label.Content = "浮盈 " + dFloat.ToString("0.00");
+            AvgPriceLB.Content = "均价 " + config.dAvgHoldPrice.ToString("0.00");
+            HoldLB.Content = iHold;
+            ProfitLB.Content = dFloat.ToString("0.00");
+
+            if (FinalNos.Count > 0)
+            {
+                FreshLabel(FinalNos);
+                MyClient.mainUI.QueryBalance2();
+            }
+
+            // One point per second; the line keeps the last iAxisX points on X 1..iAxisX.
+            LineKey.Add(new KeyValuePair<int, double>(LineKey.Count + 1, dPoint));
+            while (LineKey.Count > MyClient.config_info.iAxisX)
+                LineKey.RemoveAt(0);
+            for (int i = 0; i < LineKey.Count; i++)
+                LineKey[i] = new KeyValuePair<int, double>(i + 1, LineKey[i].Value);
+            if (bChartInit)
+                FreshChart();
+        }
+
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
             // Loaded fires again each time the control re-enters the tree. The flag stops Init
