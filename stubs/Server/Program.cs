@@ -202,9 +202,16 @@ namespace Server
                 StreamWriter writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\n" };
                 Timer timer = new Timer(_ =>
                 {
-                    lock (writer)
-                        foreach (string code in subscribed.ToArray())
-                            writer.WriteLine(Quote(code));
+                    try
+                    {
+                        lock (writer)
+                            foreach (string code in subscribed.ToArray())
+                                writer.WriteLine(Quote(code));
+                    }
+                    catch (Exception)
+                    {
+                        // The client went away; the reading loop ends too.
+                    }
                 }, null, 1000, 1000);
                 using (client)
                 using (timer)
