@@ -336,7 +336,6 @@ namespace Ice
 
     public interface AsyncResult
     {
-        bool IsCompleted { get; }
         object AsyncState { get; }
         string getOperation();
     }
@@ -759,11 +758,6 @@ namespace Ice
             properties_ = properties;
         }
 
-        public Properties getProperties()
-        {
-            return properties_;
-        }
-
         /// <summary>
         /// "identity" or "category/name", optionally followed by ":tcp -h host -p port".
         /// </summary>
@@ -870,11 +864,6 @@ namespace Ice
             listener_ = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Parse(host), port);
             listener_.Start();
             port = ((System.Net.IPEndPoint)listener_.LocalEndpoint).Port;
-        }
-
-        public Communicator getCommunicator()
-        {
-            return communicator_;
         }
 
         public ObjectPrx add(Object servant, Identity id)

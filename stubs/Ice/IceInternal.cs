@@ -554,9 +554,9 @@ namespace IceInternal
                     }
                 }
             }
-            catch(System.Exception ex)
+            catch(System.Exception)
             {
-                                close();
+                close();
             }
         }
 
@@ -859,22 +859,15 @@ namespace IceInternal
     public class LocalExceptionWrapper : System.Exception
     {
         private readonly Ice.LocalException ex_;
-        private readonly bool retry_;
 
         public LocalExceptionWrapper(Ice.LocalException ex, bool retry)
         {
             ex_ = ex;
-            retry_ = retry;
         }
 
         public Ice.LocalException get()
         {
             return ex_;
-        }
-
-        public bool retry()
-        {
-            return retry_;
         }
 
         public static void throwWrapper(System.Exception ex)
@@ -944,11 +937,6 @@ namespace IceInternal
             proxy_ = (Ice.ObjectPrxHelperBase)proxy;
             operation_ = operation;
             cookie_ = cookie;
-        }
-
-        public bool IsCompleted
-        {
-            get { return completed_; }
         }
 
         public object AsyncState
