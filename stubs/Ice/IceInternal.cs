@@ -192,6 +192,30 @@ namespace IceInternal
             }
         }
 
+        internal void writeStringDict(Dictionary<string, string> v)
+        {
+            writeSize(v == null ? 0 : v.Count);
+            if(v != null)
+            {
+                foreach(KeyValuePair<string, string> entry in v)
+                {
+                    writeString(entry.Key);
+                    writeString(entry.Value);
+                }
+            }
+        }
+
+        internal Dictionary<string, string> readStringDict()
+        {
+            Dictionary<string, string> v = new Dictionary<string, string>();
+            for(int n = readSize(); n > 0; n--)
+            {
+                string key = readString();
+                v[key] = readString();
+            }
+            return v;
+        }
+
         public void writeProxy(Ice.ObjectPrx v)
         {
             writeBool(v != null);
@@ -454,15 +478,7 @@ namespace IceInternal
             os.writeString(reference.facet);
             os.writeString(operation);
             os.writeByte((byte)mode);
-            os.writeSize(context == null ? 0 : context.Count);
-            if(context != null)
-            {
-                foreach(KeyValuePair<string, string> entry in context)
-                {
-                    os.writeString(entry.Key);
-                    os.writeString(entry.Value);
-                }
-            }
+            os.writeStringDict(context);
             os.writeBlob(parameters);
             send(os);
             status = 0;
@@ -569,11 +585,7 @@ namespace IceInternal
             current.facet = s.readString();
             current.operation = s.readString();
             current.mode = (Ice.OperationMode)s.readByte();
-            int n = s.readSize();
-            for(int i = 0; i < n; i++)
-            {
-                current.ctx[s.readString()] = s.readString();
-            }
+            current.ctx = s.readStringDict();
             Incoming inS = new Incoming(communicator_, s);
             BasicStream os = new BasicStream(communicator_);
             os.writeByte(1);

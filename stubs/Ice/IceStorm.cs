@@ -61,15 +61,7 @@ namespace IceStorm
         {
             return invoke__("subscribeAndGetPublisher", Ice.OperationMode.Normal, null, delegate(IceInternal.BasicStream os__)
             {
-                os__.writeSize(theQoS == null ? 0 : theQoS.Count);
-                if(theQoS != null)
-                {
-                    foreach(KeyValuePair<string, string> entry in theQoS)
-                    {
-                        os__.writeString(entry.Key);
-                        os__.writeString(entry.Value);
-                    }
-                }
+                os__.writeStringDict(theQoS);
                 os__.writeProxy(subscriber);
             }).readProxy();
         }
@@ -144,12 +136,7 @@ namespace IceStorm
                 return base.dispatch__(inS__, current__);
             }
             IceInternal.BasicStream is__ = inS__.startReadParams();
-            Dictionary<string, string> qos = new Dictionary<string, string>();
-            for(int n = is__.readSize(); n > 0; n--)
-            {
-                string key = is__.readString();
-                qos[key] = is__.readString();
-            }
+            Dictionary<string, string> qos = is__.readStringDict();
             Ice.ObjectPrx publisher = subscribeAndGetPublisher(qos, is__.readProxy(), current__);
             inS__.startWriteParams__(Ice.FormatType.DefaultFormat).writeProxy(publisher);
             return Ice.DispatchStatus.DispatchOK;

@@ -23,7 +23,7 @@ namespace Server
         public readonly Dictionary<string, XElement> accounts;
         public readonly Dictionary<string, XElement> contracts;
         readonly Dictionary<int, Trade> orders = new Dictionary<int, Trade>();
-        int lastOrderNo, lastEntrustNo;
+        int lastOrderNo;
         string timeInfo = "";
         public QuickOrder.ReportPrx reports;
 
@@ -116,16 +116,15 @@ namespace Server
                 Trade trade = new Trade { exchange_type = (string)c.Attribute("exchange_type"), open_time = DateTime.Now };
                 trade.rs = new QuickOrder.ReportStruct
                 {
-                    strFundAcc = fund, iOrderNo = ++lastOrderNo, strCode = code, iBS = bs, iTotalPty = pty, iHoldPty = pty,
-                    dHoldPrice = Num(c, bs == 1 ? "ask" : "bid"), iEntrustNo = ++lastEntrustNo, dStopWin = stopWin, dStopLose = stopLose, strFailedInfo = ""
+                    strFundAcc = fund, iOrderNo = lastOrderNo + 1, strCode = code, iBS = bs, iTotalPty = pty, iHoldPty = pty,
+                    dHoldPrice = Num(c, bs == 1 ? "ask" : "bid"), iEntrustNo = lastOrderNo + 1, dStopWin = stopWin, dStopLose = stopLose, strFailedInfo = ""
                 };
                 if (Margin(trade) > EnableBalance(fund))
                 {
-                    lastOrderNo--;
-                    lastEntrustNo--;
                     err = "可用资金不足";
                     return -1;
                 }
+                lastOrderNo++;
                 orders.Add(trade.rs.iOrderNo, trade);
                 orderNo = trade.rs.iOrderNo;
                 err = "";
