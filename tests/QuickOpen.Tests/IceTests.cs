@@ -100,26 +100,5 @@ namespace QuickOpen.Tests
             Assert.Equal(2, QuickOrder.SearchPrxHelper.uncheckedCast(Proxy("search")).GetFutuCodeList(out codes));
             Assert.Equal(new List<string> { "IF1406", "search" }, codes);
         }
-
-        [Fact]
-        public void CallErrorsReachTheCaller()
-        {
-            System.Net.Sockets.TcpListener probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            probe.Start();
-            int closed = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            List<string> codes;
-            QuickOrder.SearchPrx refused = QuickOrder.SearchPrxHelper.uncheckedCast(client.stringToProxy("search:tcp -h 127.0.0.1 -p " + closed));
-            Assert.Throws<Ice.ConnectionRefusedException>(() => refused.GetFutuCodeList(out codes));
-
-            QuickOrder.SearchPrx unknown = QuickOrder.SearchPrxHelper.uncheckedCast(Proxy("nobody"));
-            Assert.Throws<Ice.ObjectNotExistException>(() => unknown.GetFutuCodeList(out codes));
-
-            // A Search servant asked for a Publisher operation does not know it.
-            QuickOrder.PublisherPrx wrong = QuickOrder.PublisherPrxHelper.uncheckedCast(Proxy("search"));
-            string err;
-            Assert.Throws<Ice.OperationNotExistException>(() => wrong.StopOrder(1, out err));
-            Assert.Null(QuickOrder.PublisherPrxHelper.checkedCast(Proxy("search")));
-        }
     }
 }

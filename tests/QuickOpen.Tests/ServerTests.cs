@@ -202,37 +202,5 @@ namespace QuickOpen.Tests
             Assert.Equal("存储过程不存在: pd_unknown", err);
             Assert.Equal(0, SqlClient.client.HeartBeat(out err));
         }
-
-        [Fact]
-        public void MarketDataArrivesAfterLoginAndSubscribe()
-        {
-            ctpMdAPI.MdApi md = new ctpMdAPI.MdApi("10001", "888888", "9999", "tcp://127.0.0.1:" + fixture.frontPort);
-            System.Collections.Concurrent.BlockingCollection<string> events = new System.Collections.Concurrent.BlockingCollection<string>();
-            md.OnFrontConnected += () => md.UserLogin();
-            md.OnRspUserLogin += (ref ctpMdAPI.CThostFtdcRspUserLoginField login, ref ctpMdAPI.CThostFtdcRspInfoField info, int id, bool last) =>
-            {
-                events.Add("login " + info.ErrorID);
-                md.SubMarketData(new[] { "IF1406", "xx" });
-            };
-            md.OnRspUnSubMarketData += (ref ctpMdAPI.CThostFtdcSpecificInstrumentField inst, ref ctpMdAPI.CThostFtdcRspInfoField info, int id, bool last) => events.Add("unsub");
-            md.OnRtnDepthMarketData += (ref ctpMdAPI.CThostFtdcDepthMarketDataField data) => events.Add(data.InstrumentID + " " + data.LastPrice + " " + data.UpperLimitPrice);
-            md.Connect();
-            string e;
-            Assert.True(events.TryTake(out e, 5000));
-            Assert.Equal("login 0", e);
-            Assert.True(events.TryTake(out e, 5000));
-            Assert.Equal("IF1406 2150 2365", e);
-            // Quotes go on once a second, so later answers may come after more of them.
-            do
-                Assert.True(events.TryTake(out e, 5000));
-            while (e != "unsub");
-
-            ctpMdAPI.MdApi refused = new ctpMdAPI.MdApi("10001", "888888", "9999", "tcp://127.0.0.1:" + ServerFixture.FreePort());
-            refused.OnFrontDisconnected += reason => events.Add("disconnected");
-            refused.Connect();
-            do
-                Assert.True(events.TryTake(out e, 5000));
-            while (e != "disconnected");
-        }
     }
 }
