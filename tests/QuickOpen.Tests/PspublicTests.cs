@@ -67,8 +67,12 @@ namespace QuickOpen.Tests
         public void PingFindsLoopbackAndEmptyListFindsNone()
         {
             Pspublic.PsNet net = new Pspublic.PsNet();
+            int rawSockets = File.ReadAllLines("/proc/net/raw").Length;
             Assert.True(net.PsPingHost("127.0.0.1") >= 0);
             Assert.Equal("127.0.0.1", net.PsPingFastHost(new List<string> { "127.0.0.1" }));
+            // An unknown first host is not taken as the fastest, and no ping leaves its socket open.
+            Assert.Equal("127.0.0.1", net.PsPingFastHost(new List<string> { "no-such-host.invalid", "127.0.0.1" }));
+            Assert.Equal(rawSockets, File.ReadAllLines("/proc/net/raw").Length);
             Assert.Equal("找不着主机", net.PsPingFastHost(new List<string>()));
         }
     }

@@ -76,6 +76,8 @@ namespace QuickOpen.Tests
             ClientAPI client = Connected();
             string err, czce, dce, shfe, cffex, code;
             Assert.Equal(0, client.ReportStart(out err));
+            // A reconnect of the order link leaves the report subscription alone.
+            Assert.Equal(0, client.ReConnect());
             MyClient.iLoginStatus = 0;
             lock (MyClient.rslist)
                 MyClient.rslist.Clear();

@@ -26,15 +26,17 @@ namespace PsPublicFun
 					iMin = iAdd / 60 % 60;
 					iHour = iAdd / 3600;
 
-					if (iSec + (iNum % 60) >= 60)
+					iSec += iNum % 100;
+					if (iSec >= 60)
 					{
-						iSec = (iSec + iNum % 60) % 60;
+						iSec %= 60;
 						iMin++;
 					}
 
-					if (iMin + (iNum / 100 % 60) >= 60)
+					iMin += iNum / 100 % 100;
+					if (iMin >= 60)
 					{
-						iMin = (iMin + iNum / 100 % 60) % 60;
+						iMin %= 60;
 						iHour++;
 					}
 
@@ -152,7 +154,8 @@ namespace PsPublicFun
 					// and a delay of -1 is skipped.
 					int fDelayMax = 9999;
 
-					iDelay = 0;
+					// A host that cannot be resolved leaves iDelay as it was, so it starts at -1.
+					iDelay = -1;
 					iIndex = -1;
 
 
@@ -193,147 +196,153 @@ namespace PsPublicFun
 					// Raw ICMP sockets on Windows need administrator rights; otherwise the
 					// constructor throws.
 					System.Net.Sockets.Socket socket = new System.Net.Sockets.Socket(System.Net.Sockets.AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Raw, System.Net.Sockets.ProtocolType.Icmp);
-					socket.SetSocketOption(System.Net.Sockets.SocketOptionLevel.Socket, System.Net.Sockets.SocketOptionName.ReceiveTimeout, 1000);
-					//设置超时为1000ms
-					socket.SetSocketOption(System.Net.Sockets.SocketOptionLevel.Socket, System.Net.Sockets.SocketOptionName.SendTimeout, 1000);
-					//设置超时为1000ms
-					System.Net.IPAddress ipaddr;
 					try
 					{
-						ipaddr = System.Net.Dns.GetHostAddresses(host)[0];
-					}
-					catch (System.Net.Sockets.SocketException o)
-					{
-						return ("没有发现主机" + o.ToString());
-					}
-
-					System.Net.IPEndPoint iep = new System.Net.IPEndPoint(ipaddr, 0);
-					System.Net.EndPoint epb = (System.Net.EndPoint)iep;
-
-					iphe = System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName());
-					// Falls back to the first local address when the host has no IPv4 address.
-					System.Net.IPAddress ipaddrlocal = iphe.AddressList[0];
-
-					for (int iCyc = 0; iCyc < iphe.AddressList.Length; iCyc++)
-					{
-						if (iphe.AddressList[iCyc].AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
+						socket.SetSocketOption(System.Net.Sockets.SocketOptionLevel.Socket, System.Net.Sockets.SocketOptionName.ReceiveTimeout, 1000);
+						//设置超时为1000ms
+						socket.SetSocketOption(System.Net.Sockets.SocketOptionLevel.Socket, System.Net.Sockets.SocketOptionName.SendTimeout, 1000);
+						//设置超时为1000ms
+						System.Net.IPAddress ipaddr;
+						try
 						{
-							ipaddrlocal = iphe.AddressList[iCyc];
-							break;
+							ipaddr = System.Net.Dns.GetHostAddresses(host)[0];
 						}
-					}
-
-					System.Net.IPEndPoint iep1 = new System.Net.IPEndPoint(ipaddrlocal, 0);
-					System.Net.EndPoint epa = (System.Net.EndPoint)iep1;
-
-					int packetsize = 0;
-
-					IcmpPacket packet = new IcmpPacket();
-					packet.Type = 8;
-					//分组类型为Echo
-					packet.SubCode = 0x00;
-					// The checksum field must be zero while the sum is computed; the packet is
-					// then serialized a second time with the result.
-					packet.CheckSum = 0x0000;
-					packet.Identifier = 0x2D;
-					packet.SequenceNumber = 0x00;
-					int PingData = 24;
-					packet.Data = new byte[PingData];
-					for (int iCyc = 0; iCyc < PingData; iCyc++)
-					{
-						packet.Data[iCyc] = 0x23;
-					}
-
-					//　　由于ICMP分组数据的长度为(PingDate+8)字节，共度封装和序列化时开辟数组
-					packetsize = PingData + 8;
-					byte[] icmp_pkt_buffer = new byte[packetsize];
-
-					int Index = 0;
-					//计算校验和
-
-					Index = Serialize(packet, icmp_pkt_buffer, packetsize, PingData);
-					//序列化分组
-					if (Index == -1)
-					{
-						return "Error Creating Packet";
-					}
-
-					double double_length = Convert.ToDouble(Index);
-					System.Math.Ceiling(double_length / 2);
-					int int_length = Index / 2;
-
-					ushort[] udata = new ushort[int_length];
-					int icmp_header_buffer_index = 0;
-
-					for (int iCyc = 0; iCyc < int_length; ++iCyc)
-					{
-						// Words are read in host order; a ones' complement sum is independent of
-						// byte order, so the stored checksum stays valid.
-						udata[iCyc] = System.BitConverter.ToUInt16(icmp_pkt_buffer, icmp_header_buffer_index);
-						icmp_header_buffer_index += 2;
-					}
-
-					ushort u_cksum = checksum(udata, int_length);
-					packet.CheckSum = u_cksum;
-					byte[] icmp_data_buffer = new byte[packetsize];
-
-					//现在正式调用序列化方法、计算校验和、序列化校验和
-					Index = Serialize(packet, icmp_data_buffer, packetsize, PingData);
-
-					if (Index == -1)
-					{
-						return "Error Creating Packet";
-					}
-
-					byte[] buffer = new byte[256];
-					//备用
-
-					time1 = 0;
-					bool flag = false;
-
-					time2 = Environment.TickCount;
-
-					if ((time1 = socket.SendTo(icmp_data_buffer, packetsize, System.Net.Sockets.SocketFlags.None, epb)) != -1)
-					{
-						// The loop ends only through one of the returns.
-						do
+						catch (System.Net.Sockets.SocketException o)
 						{
-							try
+							return ("没有发现主机" + o.ToString());
+						}
+
+						System.Net.IPEndPoint iep = new System.Net.IPEndPoint(ipaddr, 0);
+						System.Net.EndPoint epb = (System.Net.EndPoint)iep;
+
+						iphe = System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName());
+						// Falls back to the first local address when the host has no IPv4 address.
+						System.Net.IPAddress ipaddrlocal = iphe.AddressList[0];
+
+						for (int iCyc = 0; iCyc < iphe.AddressList.Length; iCyc++)
+						{
+							if (iphe.AddressList[iCyc].AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
 							{
-								time1 = socket.ReceiveFrom(buffer, 256, System.Net.Sockets.SocketFlags.None, ref epa);
+								ipaddrlocal = iphe.AddressList[iCyc];
+								break;
+							}
+						}
 
-								if (time1 == -1)
-								{
-									iDelay = -1;
-									return ("请求超时");
-								}
-								else if (time1 > 0)
-								{
-									iDelay = Environment.TickCount - time2;
+						System.Net.IPEndPoint iep1 = new System.Net.IPEndPoint(ipaddrlocal, 0);
+						System.Net.EndPoint epa = (System.Net.EndPoint)iep1;
 
-									// Replies at or above 999 ms count as timeouts, matching the
-									// 1000 ms socket timeouts.
-									if (iDelay >= 999)
+						int packetsize = 0;
+
+						IcmpPacket packet = new IcmpPacket();
+						packet.Type = 8;
+						//分组类型为Echo
+						packet.SubCode = 0x00;
+						// The checksum field must be zero while the sum is computed; the packet is
+						// then serialized a second time with the result.
+						packet.CheckSum = 0x0000;
+						packet.Identifier = 0x2D;
+						packet.SequenceNumber = 0x00;
+						int PingData = 24;
+						packet.Data = new byte[PingData];
+						for (int iCyc = 0; iCyc < PingData; iCyc++)
+						{
+							packet.Data[iCyc] = 0x23;
+						}
+
+						//　　由于ICMP分组数据的长度为(PingDate+8)字节，共度封装和序列化时开辟数组
+						packetsize = PingData + 8;
+						byte[] icmp_pkt_buffer = new byte[packetsize];
+
+						int Index = 0;
+						//计算校验和
+
+						Index = Serialize(packet, icmp_pkt_buffer, packetsize, PingData);
+						//序列化分组
+						if (Index == -1)
+						{
+							return "Error Creating Packet";
+						}
+
+						double double_length = Convert.ToDouble(Index);
+						System.Math.Ceiling(double_length / 2);
+						int int_length = Index / 2;
+
+						ushort[] udata = new ushort[int_length];
+						int icmp_header_buffer_index = 0;
+
+						for (int iCyc = 0; iCyc < int_length; ++iCyc)
+						{
+							// Words are read in host order; a ones' complement sum is independent of
+							// byte order, so the stored checksum stays valid.
+							udata[iCyc] = System.BitConverter.ToUInt16(icmp_pkt_buffer, icmp_header_buffer_index);
+							icmp_header_buffer_index += 2;
+						}
+
+						ushort u_cksum = checksum(udata, int_length);
+						packet.CheckSum = u_cksum;
+						byte[] icmp_data_buffer = new byte[packetsize];
+
+						//现在正式调用序列化方法、计算校验和、序列化校验和
+						Index = Serialize(packet, icmp_data_buffer, packetsize, PingData);
+
+						if (Index == -1)
+						{
+							return "Error Creating Packet";
+						}
+
+						byte[] buffer = new byte[256];
+						//备用
+
+						time1 = 0;
+						bool flag = false;
+
+						time2 = Environment.TickCount;
+
+						if ((time1 = socket.SendTo(icmp_data_buffer, packetsize, System.Net.Sockets.SocketFlags.None, epb)) != -1)
+						{
+							// The loop ends only through one of the returns.
+							do
+							{
+								try
+								{
+									time1 = socket.ReceiveFrom(buffer, 256, System.Net.Sockets.SocketFlags.None, ref epa);
+
+									if (time1 == -1)
 									{
 										iDelay = -1;
 										return ("请求超时");
 									}
-									else return ("Reply from " + epb.ToString() + " in " + iDelay + "ms.  Received: " + time1 + " Bytes.");
-								}
-							}
-							catch (System.Net.Sockets.SocketException)
-							{
-								iDelay = -1;
-								return ("请求超时");
-							}
+									else if (time1 > 0)
+									{
+										iDelay = Environment.TickCount - time2;
 
+										// Replies at or above 999 ms count as timeouts, matching the
+										// 1000 ms socket timeouts.
+										if (iDelay >= 999)
+										{
+											iDelay = -1;
+											return ("请求超时");
+										}
+										else return ("Reply from " + epb.ToString() + " in " + iDelay + "ms.  Received: " + time1 + " Bytes.");
+									}
+								}
+								catch (System.Net.Sockets.SocketException)
+								{
+									iDelay = -1;
+									return ("请求超时");
+								}
+
+							}
+							while (!flag);
 						}
-						while (!flag);
+						else { return ("Socket Error: cannot send Packet"); }
+						//与循环相配套
+						return "";
 					}
-					else { return ("Socket Error: cannot send Packet"); }
-					//与循环相配套
-					socket.Close();
-					return "";
+					finally
+					{
+						socket.Close();
+					}
 				}
 
 		/// <summary>

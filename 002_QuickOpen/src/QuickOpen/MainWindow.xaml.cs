@@ -286,7 +286,7 @@ namespace QuickOpen
         {
             tmrQryBail.Stop();
 
-            bool bSucc = false;
+            bool bSucc = true;
 
             for (int k = 0; k < TradeList.Count; k++)
             {
@@ -302,15 +302,15 @@ namespace QuickOpen
                     TradeList[k].config.dOpenBailRatio = dOpenBailRatio;
                     TradeList[k].Init();
 
-                    if (dOpenBailRatio != 0)
+                    if (dOpenBailRatio == 0)
                     {
-                        bSucc = true;
+                        bSucc = false;
                     }
                 }
             }
 
-            // The timer is stopped during the pass. It is restarted every 3 s until a pass gets a
-            // non-zero ratio for at least one page.
+            // The timer is stopped during the pass. It is restarted every 3 s while a page is still
+            // at zero ratio.
             if (!bSucc)
             {
                 tmrQryBail.Start();
@@ -347,9 +347,8 @@ namespace QuickOpen
                     }
                 }
 
-                // Any missing node or non-numeric value throws into the empty catch. The rest of
-                // the config, the Save and the order-number merge are then skipped without a
-                // message.
+                // Any missing node or non-numeric value throws into the catch, which shows it. The
+                // rest of the config, the Save and the order-number merge are then skipped.
                 MyClient.config_info.strStopWinSound = root.SelectSingleNode("StopWinSound").InnerText;
                 MyClient.config_info.strStopLoseSound = root.SelectSingleNode("StopLossSound").InnerText;
                 MyClient.config_info.strOpenSound = root.SelectSingleNode("OpenSound").InnerText;
@@ -417,8 +416,9 @@ namespace QuickOpen
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.MessageBox.Show(ex.Message);
             }
         }
 
@@ -521,6 +521,7 @@ namespace QuickOpen
                 }
                 else
                 {
+                    SqlClient.client.DBFreeProc(iRet);
                     DataSet dsRet = new DataSet();
                     stringReader = new StringReader(strXml);
                     xmlReader = new XmlTextReader(stringReader);
@@ -655,6 +656,7 @@ namespace QuickOpen
                 }
                 else
                 {
+                    SqlClient.client.DBFreeProc(iRet);
                     DataSet dsRet = new DataSet();
                     stringReader = new StringReader(strXml);
                     xmlReader = new XmlTextReader(stringReader);
@@ -665,7 +667,7 @@ namespace QuickOpen
                         for (int i = 0; i < dsRet.Tables[0].Rows.Count; i++)
                         {
                             // Every row with this code gets a tab, without checking whether one
-                            // already exists. Exceptions are ignored without a message.
+                            // already exists. An exception is shown in a message.
                             if (strCode == dsRet.Tables[0].Rows[i]["contract_code"].ToString())
                             {
 
@@ -699,8 +701,9 @@ namespace QuickOpen
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.MessageBox.Show(ex.Message);
             }
         }
 
@@ -745,6 +748,7 @@ namespace QuickOpen
 
                     strInfo.Add(System.DateTime.Now.ToLongTimeString() + " ：\t" + logMsg);
                     MyClient.keyinfo.Remove(key);
+                    i--;
                 }
                 else
                 {

@@ -34,9 +34,8 @@ namespace QuickOpen
             }
 
             System.IO.StreamWriter sw;
-            // One error file per day, named from the current culture's short date with only "/"
-            // removed. A culture that uses another separator keeps it in the name.
-            string sfilename = "./error/" + DateTime.Now.ToShortDateString().Replace("/", "") + ".txt";
+            // One error file per day, named yyyyMMdd.
+            string sfilename = "./error/" + DateTime.Now.ToString("yyyyMMdd") + ".txt";
             if (System.IO.File.Exists(sfilename))
             {
                 // 如果文件存在就打开，然后在后面添加记录
@@ -95,6 +94,7 @@ namespace QuickOpen
                     return dProfit;
                 }
 
+                SqlClient.client.DBFreeProc(iSvrStmt);
                 System.Data.DataSet dstemp = new System.Data.DataSet();
                 stringReader = new System.IO.StringReader(str_ret_xml);
                 xmlReader = new System.Xml.XmlTextReader(stringReader);
@@ -116,7 +116,6 @@ namespace QuickOpen
                     }
 
                     dstemp.Clear();
-                    SqlClient.client.DBFreeProc(iSvrStmt);
                 }
             }
             catch
@@ -328,11 +327,6 @@ namespace QuickOpen
     /// </summary>
     public class ClientAPI
     {
-        /// <summary>
-        /// ReportStart also reassigns this to the subscriber's communicator, so after that call
-        /// ReConnect destroys the subscriber communicator rather than the one that built the order
-        /// proxy.
-        /// </summary>
         Ice.Communicator communicator;
         Glacier2.RouterPrx router;
         private QuickOrder.PublisherPrx order;
@@ -532,9 +526,7 @@ namespace QuickOpen
                                 Console.WriteLine("==||= QueryOrder ==> " + ex.Message);
                             }
 
-                            // iOrderNo here is this call's argument, the last number added to the
-                            // batch, so every line from one batch shows that same number.
-                            MyClient.mainUI.UpdateReportLB( DateTime.Now.ToString("HH:mm:ss") + " 主动查询：iOrderNo= " + iOrderNo
+                            MyClient.mainUI.UpdateReportLB( DateTime.Now.ToString("HH:mm:ss") + " 主动查询：iOrderNo= " + OrderList[iLp]
                             + " dHoldPrice= " + rs[iLp].dHoldPrice + " dDropPrice= " + rs[iLp].dDropPrice + " 委托号： " + rs[iLp].iEntrustNo);
                         }
                     }
@@ -897,9 +889,9 @@ namespace QuickOpen
            Ice.InitializationData initData = new Ice.InitializationData();
            initData.properties = Ice.Util.createProperties();
            initData.properties.load("config.sub");
-           // Overwrites the communicator field. The order proxy stays bound to the communicator it
-           // was created from.
-           communicator = Ice.Util.initialize(initData);
+           // The subscriber has a communicator of its own, so ReConnect, which destroys the
+           // communicator field, leaves report delivery running.
+           Ice.Communicator reportCommunicator = Ice.Util.initialize(initData);
 
 
            string manager = initData.properties.getProperty("TopicManager.Proxy");
@@ -907,7 +899,7 @@ namespace QuickOpen
            IceStorm.TopicManagerPrx topicManager = null;
            try
            {
-               topicManager = IceStorm.TopicManagerPrxHelper.uncheckedCast(communicator.stringToProxy(manager));
+               topicManager = IceStorm.TopicManagerPrxHelper.uncheckedCast(reportCommunicator.stringToProxy(manager));
            }
             catch {
                 strErrInfo = "网络配置异常";
@@ -940,7 +932,7 @@ namespace QuickOpen
 
            // Adapter properties, such as its endpoints, are read from config.sub under the name
            // "InfoReport.Subscriber".
-           Ice.ObjectAdapter adapter = communicator.createObjectAdapter("InfoReport.Subscriber");
+           Ice.ObjectAdapter adapter = reportCommunicator.createObjectAdapter("InfoReport.Subscriber");
 
            Ice.Identity subId = new Ice.Identity(id, "");
            if(subId.name == null)
@@ -1013,7 +1005,7 @@ namespace QuickOpen
         {
             // Runs for the life of the process. Each wake-up makes one pass over every order on
             // every TradeList page, copies the queued report for that order into ReportInfos with
-            // iStatus 8, then empties rslist.
+            // iStatus 8, then removes from rslist the reports that were queued when it began.
             while(true)
             { 
                 // An infinite wait always returns true.
@@ -1028,6 +1020,14 @@ namespace QuickOpen
                     if(bWaiting == false)
                     {
                         bWaiting = true;
+                        // Only the reports queued now are removed after the pass. One that comes
+                        // or replaces another during the pass waits for the next wake-up.
+                        List<QuickOrder.ReportStruct> m_rs = MyClient.rslist;
+                        List<QuickOrder.ReportStruct> seen;
+                        lock(m_rs)
+                        {
+                            seen = new List<QuickOrder.ReportStruct>(MyClient.rslist);
+                        }
                         for(int i = 0 ; i < MyClient.mainUI.TradeList.Count ; i++ )
                         {
                             bool bFind = false;  // 监控过程中Output 
@@ -1099,12 +1099,14 @@ namespace QuickOpen
                         }
                   
                         // 等待监控数据结束后 清空数据
-                        List<QuickOrder.ReportStruct> m_rs = MyClient.rslist;
                         // Reports whose order number matches no order on any page are discarded
                         // here along with the rest.
                         lock(m_rs)
                         {
-                            MyClient.rslist.Clear();  // 清空其内存
+                            foreach (QuickOrder.ReportStruct r in seen)
+                            {
+                                MyClient.rslist.Remove(r);
+                            }
                         }
                         bWaiting = false;
                     }

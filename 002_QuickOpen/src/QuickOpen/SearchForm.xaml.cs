@@ -81,6 +81,7 @@ namespace QuickOpen
                 }
                 else
                 {
+                    SqlClient.client.DBFreeProc(req);
                     DataSet ds = new DataSet();
 
                     sr = new System.IO.StringReader(resultset);
@@ -151,7 +152,6 @@ namespace QuickOpen
                         }
 
                         ds.Clear();
-                        SqlClient.client.DBFreeProc(req);
 
                         totalBlock.Text = totalAmount.ToString();
                         winBlock.Text = winAmount.ToString();

@@ -196,8 +196,9 @@ namespace QuickOpen
                 string s = check.Name;
                 string t = "";
                 // The XML element is named by the letters before the first digit of the code, so
-                // codes sharing that prefix share one element and are matched by prefix only. The
-                // full code goes in the "name" attribute.
+                // codes sharing that prefix share one element and a checked code is matched by
+                // prefix only. The full code goes in the "name" attribute, and an unchecked code
+                // removes the element only when it names that code.
                 foreach (char c in s)
                 {    
                     if ('0' <= c && c <= '9')
@@ -231,6 +232,7 @@ namespace QuickOpen
              
                     // A tab with the code's name means the page already exists. Only codes without
                     // a tab are added to strCodeList and get a page from FormFresh.
+                    bBeen = false;
                     foreach (TabItem tab in m_Parent.tabControl1.Items)
                     {
                         if (s == tab.Name)
@@ -253,7 +255,7 @@ namespace QuickOpen
                     {
                         foreach (XmlNode xn in xNode.ChildNodes)
                         {
-                            if (xn.Name == t)
+                            if (xn.Name == t && ((XmlElement)xn).GetAttribute("name") == s)
                             {
                                 xNode.RemoveChild(xn);
                                 break;
@@ -313,7 +315,7 @@ namespace QuickOpen
                 {
                     m_Parent.CodeLB.Visibility = Visibility.Visible;
                     m_Parent.FrontLB.Visibility = Visibility.Visible;
-                    if (m_Parent.tabControl1.Items.Count != 1)
+                    if (m_Parent.tabControl1.SelectedIndex != m_Parent.tabControl1.Items.Count - 1)
                         m_Parent.BackLB.Content = (m_Parent.TradeList[m_Parent.tabControl1.SelectedIndex + 1]).config.contract_name;
                     m_Parent.BackLB.Visibility = Visibility.Visible;
                     m_Parent.HiddenLabel.Visibility = Visibility.Visible;
@@ -486,8 +488,8 @@ namespace QuickOpen
                 checkBox_Stra.Content = strName;
                 checkBox_Stra.ToolTip = strSaveFilePath;
                 checkBox_Stra.Checked += new RoutedEventHandler(checkBox_Checked);
-                // WPF requires Name to be a valid identifier and throws otherwise.
-                checkBox_Stra.Name = strName;
+                // Tag holds the name: a file name need not be the identifier that Name requires.
+                checkBox_Stra.Tag = strName;
                 StrategyListBox.Items.Add(checkBox_Stra);
             }
         }
@@ -497,7 +499,7 @@ namespace QuickOpen
             CheckBox ch = sender as CheckBox;
             if (ch.IsChecked ==true)
             {
-                strStrategy = ch.Name;
+                strStrategy = (string)ch.Tag;
                 foreach (CheckBox checkBox in StrategyListBox.Items)
                 {
                     // Keeps a single strategy checked. Unchecking is not handled, so strStrategy
