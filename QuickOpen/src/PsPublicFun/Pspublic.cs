@@ -13,7 +13,7 @@ namespace PsPublicFun
 
 		public class PsFile : Pspublic
 			{
-				private int Ps16HexAdd (int iNum, int iAdd)
+				private int PsTimeAdd (int iNum, int iAdd)
 				{
 					int iTime;
 					int iHour;
@@ -65,7 +65,7 @@ namespace PsPublicFun
 					string[] _strIniTxt;
 
 					// A missing or unreadable file throws here rather than returning -1.
-					_strIniTxt = System.IO.File.ReadAllLines(fIniFile); ;
+					_strIniTxt = System.IO.File.ReadAllLines(fIniFile);
 
 					for (int i = 0; i < _strIniTxt.Length; i++)
 					{
@@ -152,7 +152,7 @@ namespace PsPublicFun
 				{
 					// Only replies faster than this start value count; ties keep the earlier host,
 					// and a delay of -1 is skipped.
-					int fDelayMax = 9999;
+					int iDelayMax = 9999;
 
 					// A host that cannot be resolved leaves iDelay as it was, so it starts at -1.
 					iDelay = -1;
@@ -163,9 +163,9 @@ namespace PsPublicFun
 					{
 						PsPingHost (Host[iCyc], ref iDelay);
 
-						if (iDelay < fDelayMax && iDelay != -1)
+						if (iDelay < iDelayMax && iDelay != -1)
 						{
-							fDelayMax = iDelay;
+							iDelayMax = iDelay;
 							iIndex = iCyc;
 						}
 
@@ -190,8 +190,8 @@ namespace PsPublicFun
 				public String PsPingHost (String host, ref int iDelay)
 				{
 					System.Net.IPHostEntry iphe;
-					int time1 = 0;
-					int time2 = 0;
+					int iBytes = 0;
+					int iStartTick = 0;
 
 					// Raw ICMP sockets on Windows need administrator rights; otherwise the
 					// constructor throws.
@@ -213,7 +213,7 @@ namespace PsPublicFun
 						}
 
 						System.Net.IPEndPoint iep = new System.Net.IPEndPoint(ipaddr, 0);
-						System.Net.EndPoint epb = (System.Net.EndPoint)iep;
+						System.Net.EndPoint epb = iep;
 
 						iphe = System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName());
 						// Falls back to the first local address when the host has no IPv4 address.
@@ -229,12 +229,12 @@ namespace PsPublicFun
 						}
 
 						System.Net.IPEndPoint iep1 = new System.Net.IPEndPoint(ipaddrlocal, 0);
-						System.Net.EndPoint epa = (System.Net.EndPoint)iep1;
+						System.Net.EndPoint epa = iep1;
 
 						int packetsize = 0;
 
 						IcmpPacket packet = new IcmpPacket();
-						packet.Type = 8;
+						packet.Type = ICMP_ECHO;
 						//分组类型为Echo
 						packet.SubCode = 0x00;
 						// The checksum field must be zero while the sum is computed; the packet is
@@ -263,8 +263,6 @@ namespace PsPublicFun
 							return "Error Creating Packet";
 						}
 
-						double double_length = Convert.ToDouble(Index);
-						System.Math.Ceiling(double_length / 2);
 						int int_length = Index / 2;
 
 						ushort[] udata = new ushort[int_length];
@@ -293,28 +291,28 @@ namespace PsPublicFun
 						byte[] buffer = new byte[256];
 						//备用
 
-						time1 = 0;
+						iBytes = 0;
 						bool flag = false;
 
-						time2 = Environment.TickCount;
+						iStartTick = Environment.TickCount;
 
-						if ((time1 = socket.SendTo(icmp_data_buffer, packetsize, System.Net.Sockets.SocketFlags.None, epb)) != -1)
+						if ((iBytes = socket.SendTo(icmp_data_buffer, packetsize, System.Net.Sockets.SocketFlags.None, epb)) != SOCKET_ERROR)
 						{
 							// The loop ends only through one of the returns.
 							do
 							{
 								try
 								{
-									time1 = socket.ReceiveFrom(buffer, 256, System.Net.Sockets.SocketFlags.None, ref epa);
+									iBytes = socket.ReceiveFrom(buffer, 256, System.Net.Sockets.SocketFlags.None, ref epa);
 
-									if (time1 == -1)
+									if (iBytes == SOCKET_ERROR)
 									{
 										iDelay = -1;
 										return ("请求超时");
 									}
-									else if (time1 > 0)
+									else if (iBytes > 0)
 									{
-										iDelay = Environment.TickCount - time2;
+										iDelay = Environment.TickCount - iStartTick;
 
 										// Replies at or above 999 ms count as timeouts, matching the
 										// 1000 ms socket timeouts.
@@ -323,7 +321,7 @@ namespace PsPublicFun
 											iDelay = -1;
 											return ("请求超时");
 										}
-										else return ("Reply from " + epb.ToString() + " in " + iDelay + "ms.  Received: " + time1 + " Bytes.");
+										else return ("Reply from " + epb.ToString() + " in " + iDelay + "ms.  Received: " + iBytes + " Bytes.");
 									}
 								}
 								catch (System.Net.Sockets.SocketException)
@@ -523,7 +521,7 @@ namespace PsPublicFun
 
 
 					int Index = 0;
-					int Int32Size = 0;
+					int iOffset = 0;
 
 					byte[] _Type = { packet.Type };
 					byte[] _Code = { packet.SubCode };
@@ -531,28 +529,28 @@ namespace PsPublicFun
 					byte[] _ID = BitConverter.GetBytes(packet.Identifier);
 					byte[] _Sequence = BitConverter.GetBytes(packet.SequenceNumber);
 
-					Array.Copy(_Type, 0, Buffer, Int32Size, _Type.Length);
-					Int32Size += _Type.Length;
-					Array.Copy(_Code, 0, Buffer, Int32Size, _Code.Length);
-					Int32Size += _Code.Length;
-					Array.Copy(_CheckSum, 0, Buffer, Int32Size, _CheckSum.Length);
-					Int32Size += _CheckSum.Length;
-					Array.Copy(_ID, 0, Buffer, Int32Size, _ID.Length);
-					Int32Size += _ID.Length;
-					Array.Copy(_Sequence, 0, Buffer, Int32Size, _Sequence.Length);
-					Int32Size += _Sequence.Length;
-					Array.Copy(packet.Data, 0, Buffer, Int32Size, PingData);
-					Int32Size += PingData;
+					Array.Copy(_Type, 0, Buffer, iOffset, _Type.Length);
+					iOffset += _Type.Length;
+					Array.Copy(_Code, 0, Buffer, iOffset, _Code.Length);
+					iOffset += _Code.Length;
+					Array.Copy(_CheckSum, 0, Buffer, iOffset, _CheckSum.Length);
+					iOffset += _CheckSum.Length;
+					Array.Copy(_ID, 0, Buffer, iOffset, _ID.Length);
+					iOffset += _ID.Length;
+					Array.Copy(_Sequence, 0, Buffer, iOffset, _Sequence.Length);
+					iOffset += _Sequence.Length;
+					Array.Copy(packet.Data, 0, Buffer, iOffset, PingData);
+					iOffset += PingData;
 
 					// Returns -1 when the fields do not add up to PacketSize; a Buffer shorter
 					// than the fields makes Array.Copy throw instead.
-					if (Int32Size != PacketSize)
+					if (iOffset != PacketSize)
 					{
 
 						Index = -1;
 						return Index;
 					}
-					Index = Int32Size;
+					Index = iOffset;
 
 					return Index;
 				}
@@ -569,8 +567,6 @@ namespace PsPublicFun
 
 					while (size > 0)
 					{
-						ushort val;
-						val = buffer[counter];
 						cksum += buffer[counter];
 
 						counter += 1;
