@@ -498,10 +498,8 @@ namespace QuickOpen
                         {
                             try
                             {
-                                Dictionary<int, ReportInfo> m_ri;
-
                                 // Locks the same dictionary object that RealBackFresh locks.
-                                lock (m_ri = MyClient.ReportInfos)
+                                lock (MyClient.ReportInfos)
                                 {
                                     if (MyClient.ReportInfos.ContainsKey(OrderList[iLp]))
                                     {
@@ -621,7 +619,6 @@ namespace QuickOpen
                 System.IO.Directory.CreateDirectory("./log");
             }
             
-            DateTime now = DateTime.Now;
             // Named from the current culture's long date format, so the name changes with the
             // culture.
             string filename = "./log/" + DateTime.Now.ToLongDateString() + ".txt";
@@ -1022,9 +1019,8 @@ namespace QuickOpen
                         bWaiting = true;
                         // Only the reports queued now are removed after the pass. One that comes
                         // or replaces another during the pass waits for the next wake-up.
-                        List<QuickOrder.ReportStruct> m_rs = MyClient.rslist;
                         List<QuickOrder.ReportStruct> seen;
-                        lock(m_rs)
+                        lock(MyClient.rslist)
                         {
                             seen = new List<QuickOrder.ReportStruct>(MyClient.rslist);
                         }
@@ -1033,26 +1029,25 @@ namespace QuickOpen
                             bool bFind = false;  // 监控过程中Output 
                             for(int ii = 0 ; ii < MyClient.mainUI.TradeList[i].config.OrderList.Count ; ii++)
                             {
-                                QuickOrder.ReportStruct rs = new QuickOrder.ReportStruct();           
-                                int temp = -1;
+                                QuickOrder.ReportStruct rs;
+                                int iOrderNo = -1;
                                 try
                                 {
-                                    // If this throws, temp stays -1. ReportOrder never queues
+                                    // If this throws, iOrderNo stays -1. ReportOrder never queues
                                     // order number -1, so the lookup then finds nothing.
-                                    temp = MyClient.mainUI.TradeList[i].config.OrderList[ii].iOrderNo;
+                                    iOrderNo = MyClient.mainUI.TradeList[i].config.OrderList[ii].iOrderNo;
                                 }
                                 catch(Exception ex)
                                 {
                                 Console.WriteLine("==||= RealBackFresh => " + ex.Message);  
                                 }
-                                if(Compare2OrderNo(temp, out rs) == true)
+                                if(Compare2OrderNo(iOrderNo, out rs) == true)
                                 {
                                     if(rs == null)
                                     {
                                         continue;
                                     }
-                                    Dictionary<int, ReportInfo> m_ri = MyClient.ReportInfos;
-                                    lock (m_ri)
+                                    lock (MyClient.ReportInfos)
                                     {
                                         if (MyClient.ReportInfos.ContainsKey(rs.iOrderNo))
                                         {
@@ -1101,7 +1096,7 @@ namespace QuickOpen
                         // 等待监控数据结束后 清空数据
                         // Reports whose order number matches no order on any page are discarded
                         // here along with the rest.
-                        lock(m_rs)
+                        lock(MyClient.rslist)
                         {
                             foreach (QuickOrder.ReportStruct r in seen)
                             {
@@ -1121,14 +1116,12 @@ namespace QuickOpen
             rs = null;
             // Takes the same rslist lock as ReportOrder. ReportOrder keeps one entry per order
             // number, so the first match is the only one.
-            List<QuickOrder.ReportStruct> m_rslist = MyClient.rslist;
-            lock( m_rslist)
+            lock(MyClient.rslist)
             { 
             for(int i = 0 ; i < MyClient.rslist.Count ; i++)
             {
                 if(MyClient.rslist[i].iOrderNo == iOrderNo)
                 {
-                    rs = new QuickOrder.ReportStruct();
                     rs = MyClient.rslist[i];
                     // 找到了
                     return true;

@@ -23,8 +23,7 @@ namespace QuickOpen
             // Reports for another fund account are ignored.
             if( rs.strFundAcc.CompareTo(MyClient.strFundAcc) == 0 )
             {
-                List<QuickOrder.ReportStruct> m_rslist = MyClient.rslist;
-                lock (m_rslist)
+                lock (MyClient.rslist)
                 {
                     // One entry per order number: a newer report replaces the queued one.
                     for (int i = 0; i < MyClient.rslist.Count; i++)
