@@ -68,7 +68,7 @@ namespace QuickOpen
             MyClient.strUrl = MyClient.strFundAcc + "/Config.xml";
             //心跳检测
             tmrReconnect.Tick += new System.EventHandler(tmrReconnect_Tick);
-            tmrReconnect.Interval = System.TimeSpan.FromSeconds((double)20);
+            tmrReconnect.Interval = System.TimeSpan.FromSeconds(20);
             tmrReconnect.Start();
                         
             //获取拷贝的配置文件
@@ -86,7 +86,7 @@ namespace QuickOpen
             MyClient.mainUI = this;
 
             tmrQueryOrder.Tick += new System.EventHandler(tmrQueryOrder_Tick);
-            tmrQueryOrder.Interval = System.TimeSpan.FromMilliseconds((double)100);
+            tmrQueryOrder.Interval = System.TimeSpan.FromMilliseconds(100);
             tmrQueryOrder.Start();
 
             tmrQryBail.Tick += new EventHandler(tmrQryBail_Tick);
@@ -122,7 +122,7 @@ namespace QuickOpen
         }
         #endregion
 
-        #region fucntion
+        #region function
 
         [DllImport("kernel32.dll", SetLastError = true)]
         private static extern uint GetTickCount();
@@ -743,7 +743,6 @@ namespace QuickOpen
                     {
                         continue;
                     }
-                    string time = key.Key;
                     string logMsg = key.Value;
 
                     strInfo.Add(System.DateTime.Now.ToLongTimeString() + " ：\t" + logMsg);
@@ -768,7 +767,6 @@ namespace QuickOpen
                 }
 
                 StreamWriter streamWriter;
-                System.DateTime dt = System.DateTime.Now;
                 // There is one file per day under the account folder. It is named from the current
                 // culture's long date, with '/' removed so it is a valid file name.
                 string strFilePath = "./" + MyClient.strFundAcc + "/log/" + System.DateTime.Now.ToLongDateString().Replace("/", "") + ".txt";
@@ -924,7 +922,7 @@ namespace QuickOpen
             try
             {
                 udpClient = new UdpClient();
-                UdpThread = new Thread(new ThreadStart(UdpReciveThread));
+                UdpThread = new Thread(new ThreadStart(UdpReceiveThread));
                 UdpThread.Start();
             }
             catch (Exception e)
@@ -933,7 +931,7 @@ namespace QuickOpen
                 MessageBox.Show(this, e.Message, "Error", MessageBoxButton.OK, MessageBoxImage.Error);
             }
         }
-        private void UdpReciveThread() //监听来自服务器的数据
+        private void UdpReceiveThread() //监听来自服务器的数据
         {
             IPEndPoint server = null;
             // The loop ends when the thread is aborted or udpClient is cleared. Receive blocks
@@ -944,11 +942,10 @@ namespace QuickOpen
                 {
                     Byte[] data = udpClient.Receive(ref server);
                     string str = Encoding.UTF8.GetString(data);
-                    string strUI = str;
 
                     // The quote is parsed on this receive thread; only the UI refresh is posted to
                     // the dispatcher.
-                    HandleFutuPrice(strUI);
+                    HandleFutuPrice(str);
 
                     //UI线程显示数据  BegingInvoke把处理交给了ui线程，xaml的交互通常建议用这种方式
                     this.Dispatcher.BeginInvoke(UpdateFormDelegate, new object[] { "" });
@@ -1084,7 +1081,7 @@ namespace QuickOpen
         {
             if (bIsLast)
             {
-                this.Dispatcher.BeginInvoke(new unSubFutuCodeInfoDelegate(this.unSubMarketDate));
+                this.Dispatcher.BeginInvoke(new unSubFutuCodeInfoDelegate(this.unSubMarketData));
             }
 
         }
@@ -1133,7 +1130,7 @@ namespace QuickOpen
             }
         }
 
-        private void unSubMarketDate()
+        private void unSubMarketData()
         {
         }
 
@@ -1395,30 +1392,6 @@ namespace QuickOpen
             dOldWidth = this.ActualWidth;
 
             tabControl1.Margin = new Thickness(dLeft, dTop, dRight, dBottom);
-
-
-            foreach (TradePage tp in TradeList)
-            {                
-                double dPageLeft = tp.LGrid.Margin.Left;
-                double dPageTop = tp.LGrid.Margin.Top;
-                double dPageRight = tp.LGrid.Margin.Right;
-                double dPageBottom = tp.LGrid.Margin.Bottom;
-
-                double dPageDownLeft = tp.RGrid.Margin.Left;
-                double dPageDownTop = tp.RGrid.Margin.Top;
-                double dPageDownRight = tp.RGrid.Margin.Right;
-                double dPageDownBottom = tp.RGrid.Margin.Bottom;
-
-                double dPageMidLeft = tp.BGrid.Margin.Left;
-                double dPageMidtop = tp.BGrid.Margin.Top;
-                double dPageMidRight = tp.BGrid.Margin.Right;
-                double dPageMidBottom = tp.BGrid.Margin.Bottom;
-
-                double chartLeft = tp.ProfitChart.Margin.Left;
-                double chartTop = tp.ProfitChart.Margin.Top;
-                double chartRight = tp.ProfitChart.Margin.Right;
-                double chartBottom = tp.ProfitChart.Margin.Bottom;
-            }
         }
 
         private void mainW_Loaded(object sender, RoutedEventArgs e)
