@@ -67,8 +67,8 @@ namespace QuickOpen
             // on a grid line.
             InitializeComponent();
 
-            ((NumericAxis)X_line).Minimum = 1;
-            ((NumericAxis)X_line).Maximum = MyClient.config_info.iAxisX;
+            X_line.Minimum = 1;
+            X_line.Maximum = MyClient.config_info.iAxisX;
             X_line.Interval = 1;
 
             tmrCrease.Tick += new EventHandler(tmrCrease_Tick);
@@ -453,27 +453,27 @@ namespace QuickOpen
 
         private void image3_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            string iURL = "Image/KZBtnB.png";
+            string strURL = "Image/KZBtnB.png";
             // Face choice: with iBS 1 and a holding the up button acts as the follow button, and
             // with iBS 2 it acts as the reverse button. Down, up and leave must use the same
             // conditions, or the face will not match the action.
             if (config.iBS == 1 && MyClient.config_info.iFollowType != 0 && config.iTotalHold > 0)
-                iURL = "Image/zhuidanB.png";
+                strURL = "Image/zhuidanB.png";
             else if (config.iBS == 2 && MyClient.config_info.iRollBack == 1 && config.iTotalHold > 0)
-                iURL = "Image/fxkcB.png";
+                strURL = "Image/fxkcB.png";
 
-            image3.Source = new BitmapImage(new Uri(iURL, UriKind.Relative));     
+            image3.Source = new BitmapImage(new Uri(strURL, UriKind.Relative));     
         }
 
         private void image3_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            string iURL = "Image/KZBtnA.png";
+            string strURL = "Image/KZBtnA.png";
             if (config.iBS == 1 && MyClient.config_info.iFollowType != 0 && config.iTotalHold > 0)
-                iURL = "Image/zhuidanA.png";
+                strURL = "Image/zhuidanA.png";
             else if (config.iBS == 2 && MyClient.config_info.iRollBack == 1 && config.iTotalHold > 0)
-                iURL = "Image/fxkcA.png";
+                strURL = "Image/fxkcA.png";
             
-            image3.Source = new BitmapImage(new Uri(iURL, UriKind.Relative));
+            image3.Source = new BitmapImage(new Uri(strURL, UriKind.Relative));
 
             // uint subtraction stays correct across the GetTickCount wrap. Clicks within 500 ms of
             // the last handled click are ignored.
@@ -530,13 +530,13 @@ namespace QuickOpen
 
         private void image3_MouseLeave(object sender, MouseEventArgs e)
         {
-            string iURL = "Image/KZBtnA.png";
+            string strURL = "Image/KZBtnA.png";
             if (config.iBS == 1 && MyClient.config_info.iFollowType != 0 && config.iTotalHold > 0)
-                iURL = "Image/zhuidanA.png";
+                strURL = "Image/zhuidanA.png";
             else if (config.iBS == 2 && MyClient.config_info.iRollBack == 1 && config.iTotalHold > 0)
-                iURL = "Image/fxkcA.png";
+                strURL = "Image/fxkcA.png";
 
-            image3.Source = new BitmapImage(new Uri(iURL, UriKind.Relative));     
+            image3.Source = new BitmapImage(new Uri(strURL, UriKind.Relative));     
         }
 
         private void image4_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
@@ -564,24 +564,24 @@ namespace QuickOpen
 
         private void image5_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            string iURL = "Image/KDBtnB.png";
+            string strURL = "Image/KDBtnB.png";
             if (config.iBS == 2 && MyClient.config_info.iFollowType != 0 && config.iTotalHold > 0)
-                iURL = "Image/zhuidan-greenB.png";
+                strURL = "Image/zhuidan-greenB.png";
             else if (config.iBS == 1 && MyClient.config_info.iRollBack == 1 && config.iTotalHold > 0)
-                iURL = "Image/fxkc-greenB.png";
+                strURL = "Image/fxkc-greenB.png";
 
-            image5.Source = new BitmapImage(new Uri(iURL, UriKind.Relative)); 
+            image5.Source = new BitmapImage(new Uri(strURL, UriKind.Relative)); 
         }
 
         private void image5_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            string iURL = "Image/KDBtnA.png";
+            string strURL = "Image/KDBtnA.png";
             if (config.iBS == 2 && MyClient.config_info.iFollowType != 0 && config.iTotalHold > 0)
-                iURL = "Image/zhuidan-greenA.png";
+                strURL = "Image/zhuidan-greenA.png";
             else if (config.iBS == 1 && MyClient.config_info.iRollBack == 1 && config.iTotalHold > 0)
-                iURL = "Image/fxkc-greenA.png";
+                strURL = "Image/fxkc-greenA.png";
 
-            image5.Source = new BitmapImage(new Uri(iURL, UriKind.Relative));
+            image5.Source = new BitmapImage(new Uri(strURL, UriKind.Relative));
 
             if (GetTickCount() - iClickDelay < 500)
                 return;
@@ -632,13 +632,13 @@ namespace QuickOpen
 
         private void image5_MouseLeave(object sender, MouseEventArgs e)
         {
-            string iURL = "Image/KDBtnA.png";
+            string strURL = "Image/KDBtnA.png";
             if (config.iBS == 2 && MyClient.config_info.iFollowType != 0 && config.iTotalHold > 0)
-                iURL = "Image/zhuidan-greenA.png";
+                strURL = "Image/zhuidan-greenA.png";
             else if (config.iBS == 1 && MyClient.config_info.iRollBack == 1 && config.iTotalHold > 0)
-                iURL = "Image/fxkc-greenA.png";
+                strURL = "Image/fxkc-greenA.png";
 
-            image5.Source = new BitmapImage(new Uri(iURL, UriKind.Relative));  
+            image5.Source = new BitmapImage(new Uri(strURL, UriKind.Relative));  
         }
 
         /// <summary>
@@ -794,10 +794,6 @@ namespace QuickOpen
             tmrCrease.Interval = TimeSpan.FromSeconds(dSecond);
 
             RefreshThread = new Thread(new ThreadStart(SetRefresh));
-
-            Thread th1 = new Thread(new ThreadStart(thStory1));
-            Thread th2 = new Thread(new ThreadStart(thStory2));
-            Thread th3 = new Thread(new ThreadStart(thStory3));
         }
 
         /// <summary>
@@ -1141,7 +1137,7 @@ namespace QuickOpen
 
                 temp.Stroke = new SolidColorBrush(Colors.White);
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
             }
         }
@@ -1167,7 +1163,7 @@ namespace QuickOpen
 
                 temp.Stroke = new SolidColorBrush(Colors.White);
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
             }
         }
