@@ -40,7 +40,7 @@ namespace QuickOpen
 
             int req;
             
-            int sn;
+            int iRetCode;
             string result;
             string resultset;
 
@@ -50,7 +50,7 @@ namespace QuickOpen
             double totalProfit=0;
 
             req = -1;
-            sn = -1;
+            iRetCode = -1;
             result = "";
             resultset = "";
 
@@ -65,16 +65,16 @@ namespace QuickOpen
                 SqlClient.client.DBAddSqlParameter(req, "fund_account", SqlServer.ParameterDirection.Input, account);
                 SqlClient.client.DBAddSqlParameter(req, "contract_code", SqlServer.ParameterDirection.Input, "");
                 
-                sn = SqlClient.client.DBExecProc(req, out result, out resultset);
+                iRetCode = SqlClient.client.DBExecProc(req, out result, out resultset);
 
-                // A negative sn means the call failed and result holds the message to show. Zero
-                // means the procedure returned no rows.
-                if (sn < 0)
+                // A negative iRetCode means the call failed and result holds the message to
+                // show. Zero means the procedure returned no rows.
+                if (iRetCode < 0)
                 {
                     MessageBox.Show(result);
                     SqlClient.client.DBFreeProc(req);
                 }
-                else if (sn == 0)
+                else if (iRetCode == 0)
                 {
                     MessageBox.Show("该时间段无成交");
                     SqlClient.client.DBFreeProc(req);

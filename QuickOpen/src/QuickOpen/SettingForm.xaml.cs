@@ -121,7 +121,7 @@ namespace QuickOpen
                 if (MyClient.config_info.iFollowType == 2)
                     ModeComboBox.SelectedIndex = 1;
             }
-            string strTmep;
+            string strHelp;
             for (int i = 0; i < m_Parent.TradeList.Count; i++)
             {
                 if (m_Parent.TradeList[i].config.iTotalHold > 0)
@@ -136,17 +136,17 @@ namespace QuickOpen
             LoseSound.Text = MyClient.config_info.strStopLoseSound;
             OpenSound.Text =MyClient.config_info.strOpenSound;
 
-            strTmep = "多进多出:多次追单时,如果最后一笔被止盈或止损,那么所有该合约都要被清仓\r\n";
-            strTmep += "多进一出:追单时每个单子互不影响\r\n";
-            strTmep += "\r\n";
-            strTmep += "假如买入合约成交价2000,止盈2,止损10\r\n";
-            strTmep += "固定止损时,价格达到1990会被止损,达到2002会被止盈\r\n";
-            strTmep += "跟随止损时,每赚2点,止盈价会提高2点,止损价会减少2点\r\n";
-            strTmep += "当价格一直涨时,就一直不平仓,单边行情时比较有利\r\n";
-            strTmep += "当价格涨到2002时,止盈价为2004,止损价为1992\r\n";
-            strTmep += "当价格涨到2004时,止盈价为2006,止损价为1994\r\n";
+            strHelp = "多进多出:多次追单时,如果最后一笔被止盈或止损,那么所有该合约都要被清仓\r\n";
+            strHelp += "多进一出:追单时每个单子互不影响\r\n";
+            strHelp += "\r\n";
+            strHelp += "假如买入合约成交价2000,止盈2,止损10\r\n";
+            strHelp += "固定止损时,价格达到1990会被止损,达到2002会被止盈\r\n";
+            strHelp += "跟随止损时,每赚2点,止盈价会提高2点,止损价会减少2点\r\n";
+            strHelp += "当价格一直涨时,就一直不平仓,单边行情时比较有利\r\n";
+            strHelp += "当价格涨到2002时,止盈价为2004,止损价为1992\r\n";
+            strHelp += "当价格涨到2004时,止盈价为2006,止损价为1994\r\n";
 
-            textBox1.Text = strTmep;
+            textBox1.Text = strHelp;
         }
 
         private void Code_Checked(object sender, RoutedEventArgs e)
@@ -470,9 +470,6 @@ namespace QuickOpen
             fileDialog.Filter = "策略文件|*.xml";
             if (fileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                
-                string strFilePath = fileDialog.FileName;
-                string strExtension = System.IO.Path.GetExtension(strFilePath);
                 FileInfo fi = new FileInfo(fileDialog.FileName);
                 string strSaveFilePath = fi.FullName;  //文件路径
                 string strName = "";//文件名
