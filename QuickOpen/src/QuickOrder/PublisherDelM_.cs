@@ -24,41 +24,41 @@ namespace QuickOrder
                     os__.writeString(strFundAcc);
                     outgoing.endWriteParams();
                 }
-                catch (Ice.LocalException exception)
+                catch (Ice.LocalException ex__)
                 {
                     // Failures while writing arguments go to abort before invoke, while nothing
                     // has been sent yet.
-                    outgoing.abort(exception);
+                    outgoing.abort(ex__);
                 }
-                bool flag = outgoing.invoke();
+                bool ok__ = outgoing.invoke();
                 try
                 {
                     // invoke returns false when the server replied with a user exception. None are
                     // declared for these operations, so any that arrives is rethrown as
                     // UnknownUserException with the original inside.
-                    if (!flag)
+                    if (!ok__)
                     {
                         try
                         {
                             outgoing.throwUserException();
                         }
-                        catch (Ice.UserException exception2)
+                        catch (Ice.UserException ex__)
                         {
-                            throw new Ice.UnknownUserException(exception2.ice_name(), exception2);
+                            throw new Ice.UnknownUserException(ex__.ice_name(), ex__);
                         }
                     }
                     IceInternal.BasicStream stream = outgoing.startReadParams();
                     // strErrInfo precedes the int result, which is always read last.
                     strErrInfo = stream.readString();
-                    int num = stream.readInt();
+                    int ret__ = stream.readInt();
                     outgoing.endReadParams();
-                    return num;
+                    return ret__;
                 }
-                catch (Ice.LocalException exception3)
+                catch (Ice.LocalException ex__)
                 {
                     // After invoke the request may already have executed, so a failure while
                     // reading the reply is wrapped with retry false. The proxy does not resend it.
-                    throw new IceInternal.LocalExceptionWrapper(exception3, false);
+                    throw new IceInternal.LocalExceptionWrapper(ex__, false);
                 }
             }
             finally
@@ -94,22 +94,22 @@ namespace QuickOrder
                     os__.writeInt(iStopType);
                     outgoing.endWriteParams();
                 }
-                catch (Ice.LocalException exception)
+                catch (Ice.LocalException ex__)
                 {
-                    outgoing.abort(exception);
+                    outgoing.abort(ex__);
                 }
-                bool flag = outgoing.invoke();
+                bool ok__ = outgoing.invoke();
                 try
                 {
-                    if (!flag)
+                    if (!ok__)
                     {
                         try
                         {
                             outgoing.throwUserException();
                         }
-                        catch (Ice.UserException exception2)
+                        catch (Ice.UserException ex__)
                         {
-                            throw new Ice.UnknownUserException(exception2.ice_name(), exception2);
+                            throw new Ice.UnknownUserException(ex__.ice_name(), ex__);
                         }
                     }
                     IceInternal.BasicStream stream = outgoing.startReadParams();
@@ -117,16 +117,16 @@ namespace QuickOrder
                     // values are set only when the whole reply reads without error.
                     iOrderNo = stream.readInt();
                     strErrInfo = stream.readString();
-                    int num = stream.readInt();
+                    int ret__ = stream.readInt();
                     outgoing.endReadParams();
-                    return num;
+                    return ret__;
                 }
-                catch (Ice.LocalException exception3)
+                catch (Ice.LocalException ex__)
                 {
                     // Once invoke has run, the order may already be on the server, so the error is
                     // wrapped with retry false. For a Normal-mode operation the proxy then throws
                     // instead of resending, so one call never places the same order twice.
-                    throw new IceInternal.LocalExceptionWrapper(exception3, false);
+                    throw new IceInternal.LocalExceptionWrapper(ex__, false);
                 }
             }
             finally
@@ -147,22 +147,22 @@ namespace QuickOrder
                     os__.writeString(strPassword);
                     outgoing.endWriteParams();
                 }
-                catch (Ice.LocalException exception)
+                catch (Ice.LocalException ex__)
                 {
-                    outgoing.abort(exception);
+                    outgoing.abort(ex__);
                 }
-                bool flag = outgoing.invoke();
+                bool ok__ = outgoing.invoke();
                 try
                 {
-                    if (!flag)
+                    if (!ok__)
                     {
                         try
                         {
                             outgoing.throwUserException();
                         }
-                        catch (Ice.UserException exception2)
+                        catch (Ice.UserException ex__)
                         {
-                            throw new Ice.UnknownUserException(exception2.ice_name(), exception2);
+                            throw new Ice.UnknownUserException(ex__.ice_name(), ex__);
                         }
                     }
                     IceInternal.BasicStream stream = outgoing.startReadParams();
@@ -173,13 +173,13 @@ namespace QuickOrder
                     strShfeAcc = stream.readString();
                     strCffexAcc = stream.readString();
                     strErrInfo = stream.readString();
-                    int num = stream.readInt();
+                    int ret__ = stream.readInt();
                     outgoing.endReadParams();
-                    return num;
+                    return ret__;
                 }
-                catch (Ice.LocalException exception3)
+                catch (Ice.LocalException ex__)
                 {
-                    throw new IceInternal.LocalExceptionWrapper(exception3, false);
+                    throw new IceInternal.LocalExceptionWrapper(ex__, false);
                 }
             }
             finally
@@ -199,34 +199,34 @@ namespace QuickOrder
                     os__.writeString(strFundAcc);
                     outgoing.endWriteParams();
                 }
-                catch (Ice.LocalException exception)
+                catch (Ice.LocalException ex__)
                 {
-                    outgoing.abort(exception);
+                    outgoing.abort(ex__);
                 }
-                bool flag = outgoing.invoke();
+                bool ok__ = outgoing.invoke();
                 try
                 {
-                    if (!flag)
+                    if (!ok__)
                     {
                         try
                         {
                             outgoing.throwUserException();
                         }
-                        catch (Ice.UserException exception2)
+                        catch (Ice.UserException ex__)
                         {
-                            throw new Ice.UnknownUserException(exception2.ice_name(), exception2);
+                            throw new Ice.UnknownUserException(ex__.ice_name(), ex__);
                         }
                     }
                     IceInternal.BasicStream stream = outgoing.startReadParams();
                     // The reply holds only the int result, with no error text, unlike most other
                     // operations here.
-                    int num = stream.readInt();
+                    int ret__ = stream.readInt();
                     outgoing.endReadParams();
-                    return num;
+                    return ret__;
                 }
-                catch (Ice.LocalException exception3)
+                catch (Ice.LocalException ex__)
                 {
-                    throw new IceInternal.LocalExceptionWrapper(exception3, false);
+                    throw new IceInternal.LocalExceptionWrapper(ex__, false);
                 }
             }
             finally
@@ -248,33 +248,33 @@ namespace QuickOrder
                     NumListHelper.write(os__, OrderNos);
                     outgoing.endWriteParams();
                 }
-                catch (Ice.LocalException exception)
+                catch (Ice.LocalException ex__)
                 {
-                    outgoing.abort(exception);
+                    outgoing.abort(ex__);
                 }
-                bool flag = outgoing.invoke();
+                bool ok__ = outgoing.invoke();
                 try
                 {
-                    if (!flag)
+                    if (!ok__)
                     {
                         try
                         {
                             outgoing.throwUserException();
                         }
-                        catch (Ice.UserException exception2)
+                        catch (Ice.UserException ex__)
                         {
-                            throw new Ice.UnknownUserException(exception2.ice_name(), exception2);
+                            throw new Ice.UnknownUserException(ex__.ice_name(), ex__);
                         }
                     }
                     IceInternal.BasicStream stream = outgoing.startReadParams();
                     strErrInfo = stream.readString();
-                    int num = stream.readInt();
+                    int ret__ = stream.readInt();
                     outgoing.endReadParams();
-                    return num;
+                    return ret__;
                 }
-                catch (Ice.LocalException exception3)
+                catch (Ice.LocalException ex__)
                 {
-                    throw new IceInternal.LocalExceptionWrapper(exception3, false);
+                    throw new IceInternal.LocalExceptionWrapper(ex__, false);
                 }
             }
             finally
@@ -296,22 +296,22 @@ namespace QuickOrder
                     os__.writeString(strCode);
                     outgoing.endWriteParams();
                 }
-                catch (Ice.LocalException exception)
+                catch (Ice.LocalException ex__)
                 {
-                    outgoing.abort(exception);
+                    outgoing.abort(ex__);
                 }
-                bool flag = outgoing.invoke();
+                bool ok__ = outgoing.invoke();
                 try
                 {
-                    if (!flag)
+                    if (!ok__)
                     {
                         try
                         {
                             outgoing.throwUserException();
                         }
-                        catch (Ice.UserException exception2)
+                        catch (Ice.UserException ex__)
                         {
-                            throw new Ice.UnknownUserException(exception2.ice_name(), exception2);
+                            throw new Ice.UnknownUserException(ex__.ice_name(), ex__);
                         }
                     }
                     IceInternal.BasicStream stream = outgoing.startReadParams();
@@ -325,13 +325,13 @@ namespace QuickOrder
                     dDropcuBailRatio = stream.readDouble();
                     dDropcuBailBalance = stream.readDouble();
                     strErrInfo = stream.readString();
-                    int num = stream.readInt();
+                    int ret__ = stream.readInt();
                     outgoing.endReadParams();
-                    return num;
+                    return ret__;
                 }
-                catch (Ice.LocalException exception3)
+                catch (Ice.LocalException ex__)
                 {
-                    throw new IceInternal.LocalExceptionWrapper(exception3, false);
+                    throw new IceInternal.LocalExceptionWrapper(ex__, false);
                 }
             }
             finally
@@ -352,22 +352,22 @@ namespace QuickOrder
                     os__.writeString(strPassword);
                     outgoing.endWriteParams();
                 }
-                catch (Ice.LocalException exception)
+                catch (Ice.LocalException ex__)
                 {
-                    outgoing.abort(exception);
+                    outgoing.abort(ex__);
                 }
-                bool flag = outgoing.invoke();
+                bool ok__ = outgoing.invoke();
                 try
                 {
-                    if (!flag)
+                    if (!ok__)
                     {
                         try
                         {
                             outgoing.throwUserException();
                         }
-                        catch (Ice.UserException exception2)
+                        catch (Ice.UserException ex__)
                         {
-                            throw new Ice.UnknownUserException(exception2.ice_name(), exception2);
+                            throw new Ice.UnknownUserException(ex__.ice_name(), ex__);
                         }
                     }
                     IceInternal.BasicStream stream = outgoing.startReadParams();
@@ -378,13 +378,13 @@ namespace QuickOrder
                     strErrInfo = stream.readString();
                     iTimeType = stream.readInt();
                     strTimeInfo = stream.readString();
-                    int num = stream.readInt();
+                    int ret__ = stream.readInt();
                     outgoing.endReadParams();
-                    return num;
+                    return ret__;
                 }
-                catch (Ice.LocalException exception3)
+                catch (Ice.LocalException ex__)
                 {
-                    throw new IceInternal.LocalExceptionWrapper(exception3, false);
+                    throw new IceInternal.LocalExceptionWrapper(ex__, false);
                 }
             }
             finally
@@ -406,22 +406,22 @@ namespace QuickOrder
                     NumListHelper.write(os__, Nums);
                     outgoing.endWriteParams();
                 }
-                catch (Ice.LocalException exception)
+                catch (Ice.LocalException ex__)
                 {
-                    outgoing.abort(exception);
+                    outgoing.abort(ex__);
                 }
-                bool flag = outgoing.invoke();
+                bool ok__ = outgoing.invoke();
                 try
                 {
-                    if (!flag)
+                    if (!ok__)
                     {
                         try
                         {
                             outgoing.throwUserException();
                         }
-                        catch (Ice.UserException exception2)
+                        catch (Ice.UserException ex__)
                         {
-                            throw new Ice.UnknownUserException(exception2.ice_name(), exception2);
+                            throw new Ice.UnknownUserException(ex__.ice_name(), ex__);
                         }
                     }
                     IceInternal.BasicStream stream = outgoing.startReadParams();
@@ -429,13 +429,13 @@ namespace QuickOrder
                     // text starts.
                     rl = ReportListHelper.read(stream);
                     strErrInfo = stream.readString();
-                    int num = stream.readInt();
+                    int ret__ = stream.readInt();
                     outgoing.endReadParams();
-                    return num;
+                    return ret__;
                 }
-                catch (Ice.LocalException exception3)
+                catch (Ice.LocalException ex__)
                 {
-                    throw new IceInternal.LocalExceptionWrapper(exception3, false);
+                    throw new IceInternal.LocalExceptionWrapper(ex__, false);
                 }
             }
             finally
@@ -455,22 +455,22 @@ namespace QuickOrder
                     os__.writeString(strFundAcc);
                     outgoing.endWriteParams();
                 }
-                catch (Ice.LocalException exception)
+                catch (Ice.LocalException ex__)
                 {
-                    outgoing.abort(exception);
+                    outgoing.abort(ex__);
                 }
-                bool flag = outgoing.invoke();
+                bool ok__ = outgoing.invoke();
                 try
                 {
-                    if (!flag)
+                    if (!ok__)
                     {
                         try
                         {
                             outgoing.throwUserException();
                         }
-                        catch (Ice.UserException exception2)
+                        catch (Ice.UserException ex__)
                         {
-                            throw new Ice.UnknownUserException(exception2.ice_name(), exception2);
+                            throw new Ice.UnknownUserException(ex__.ice_name(), ex__);
                         }
                     }
                     IceInternal.BasicStream stream = outgoing.startReadParams();
@@ -478,13 +478,13 @@ namespace QuickOrder
                     iOrderType = stream.readInt();
                     OrderList = ORDERNOLISTHelper.read(stream);
                     strErrInfo = stream.readString();
-                    int num = stream.readInt();
+                    int ret__ = stream.readInt();
                     outgoing.endReadParams();
-                    return num;
+                    return ret__;
                 }
-                catch (Ice.LocalException exception3)
+                catch (Ice.LocalException ex__)
                 {
-                    throw new IceInternal.LocalExceptionWrapper(exception3, false);
+                    throw new IceInternal.LocalExceptionWrapper(ex__, false);
                 }
             }
             finally
@@ -505,35 +505,35 @@ namespace QuickOrder
                     os__.writeString(strPassword);
                     outgoing.endWriteParams();
                 }
-                catch (Ice.LocalException exception)
+                catch (Ice.LocalException ex__)
                 {
-                    outgoing.abort(exception);
+                    outgoing.abort(ex__);
                 }
-                bool flag = outgoing.invoke();
+                bool ok__ = outgoing.invoke();
                 try
                 {
-                    if (!flag)
+                    if (!ok__)
                     {
                         try
                         {
                             outgoing.throwUserException();
                         }
-                        catch (Ice.UserException exception2)
+                        catch (Ice.UserException ex__)
                         {
-                            throw new Ice.UnknownUserException(exception2.ice_name(), exception2);
+                            throw new Ice.UnknownUserException(ex__.ice_name(), ex__);
                         }
                     }
                     IceInternal.BasicStream stream = outgoing.startReadParams();
                     // The position list is read before strErrInfo and the int result.
                     RealInfoSeq = REALINFOSEQUENCEHelper.read(stream);
                     strErrInfo = stream.readString();
-                    int num = stream.readInt();
+                    int ret__ = stream.readInt();
                     outgoing.endReadParams();
-                    return num;
+                    return ret__;
                 }
-                catch (Ice.LocalException exception3)
+                catch (Ice.LocalException ex__)
                 {
-                    throw new IceInternal.LocalExceptionWrapper(exception3, false);
+                    throw new IceInternal.LocalExceptionWrapper(ex__, false);
                 }
             }
             finally
@@ -555,33 +555,33 @@ namespace QuickOrder
                     os__.writeInt(iPty);
                     outgoing.endWriteParams();
                 }
-                catch (Ice.LocalException exception)
+                catch (Ice.LocalException ex__)
                 {
-                    outgoing.abort(exception);
+                    outgoing.abort(ex__);
                 }
-                bool flag = outgoing.invoke();
+                bool ok__ = outgoing.invoke();
                 try
                 {
-                    if (!flag)
+                    if (!ok__)
                     {
                         try
                         {
                             outgoing.throwUserException();
                         }
-                        catch (Ice.UserException exception2)
+                        catch (Ice.UserException ex__)
                         {
-                            throw new Ice.UnknownUserException(exception2.ice_name(), exception2);
+                            throw new Ice.UnknownUserException(ex__.ice_name(), ex__);
                         }
                     }
                     IceInternal.BasicStream stream = outgoing.startReadParams();
                     // As with Logout, only the int result comes back.
-                    int num = stream.readInt();
+                    int ret__ = stream.readInt();
                     outgoing.endReadParams();
-                    return num;
+                    return ret__;
                 }
-                catch (Ice.LocalException exception3)
+                catch (Ice.LocalException ex__)
                 {
-                    throw new IceInternal.LocalExceptionWrapper(exception3, false);
+                    throw new IceInternal.LocalExceptionWrapper(ex__, false);
                 }
             }
             finally
@@ -602,33 +602,33 @@ namespace QuickOrder
                     os__.writeString(strTime);
                     outgoing.endWriteParams();
                 }
-                catch (Ice.LocalException exception)
+                catch (Ice.LocalException ex__)
                 {
-                    outgoing.abort(exception);
+                    outgoing.abort(ex__);
                 }
-                bool flag = outgoing.invoke();
+                bool ok__ = outgoing.invoke();
                 try
                 {
-                    if (!flag)
+                    if (!ok__)
                     {
                         try
                         {
                             outgoing.throwUserException();
                         }
-                        catch (Ice.UserException exception2)
+                        catch (Ice.UserException ex__)
                         {
-                            throw new Ice.UnknownUserException(exception2.ice_name(), exception2);
+                            throw new Ice.UnknownUserException(ex__.ice_name(), ex__);
                         }
                     }
                     IceInternal.BasicStream stream = outgoing.startReadParams();
                     strErrInfo = stream.readString();
-                    int num = stream.readInt();
+                    int ret__ = stream.readInt();
                     outgoing.endReadParams();
-                    return num;
+                    return ret__;
                 }
-                catch (Ice.LocalException exception3)
+                catch (Ice.LocalException ex__)
                 {
-                    throw new IceInternal.LocalExceptionWrapper(exception3, false);
+                    throw new IceInternal.LocalExceptionWrapper(ex__, false);
                 }
             }
             finally
@@ -650,33 +650,33 @@ namespace QuickOrder
                     os__.writeInt(iOrderNo);
                     outgoing.endWriteParams();
                 }
-                catch (Ice.LocalException exception)
+                catch (Ice.LocalException ex__)
                 {
-                    outgoing.abort(exception);
+                    outgoing.abort(ex__);
                 }
-                bool flag = outgoing.invoke();
+                bool ok__ = outgoing.invoke();
                 try
                 {
-                    if (!flag)
+                    if (!ok__)
                     {
                         try
                         {
                             outgoing.throwUserException();
                         }
-                        catch (Ice.UserException exception2)
+                        catch (Ice.UserException ex__)
                         {
-                            throw new Ice.UnknownUserException(exception2.ice_name(), exception2);
+                            throw new Ice.UnknownUserException(ex__.ice_name(), ex__);
                         }
                     }
                     IceInternal.BasicStream stream = outgoing.startReadParams();
                     strErrInfo = stream.readString();
-                    int num = stream.readInt();
+                    int ret__ = stream.readInt();
                     outgoing.endReadParams();
-                    return num;
+                    return ret__;
                 }
-                catch (Ice.LocalException exception3)
+                catch (Ice.LocalException ex__)
                 {
-                    throw new IceInternal.LocalExceptionWrapper(exception3, false);
+                    throw new IceInternal.LocalExceptionWrapper(ex__, false);
                 }
             }
             finally

@@ -214,29 +214,29 @@ namespace QuickOrder
                 context__ = Ice.ObjectPrxHelperBase.emptyContext_;
             }
             Ice.Instrumentation.InvocationObserver observer = IceInternal.ObserverHelper.get(this, "LoginCallBack", context__);
-            int num = 0;
+            int cnt__ = 0;
             try
             {
                 // This loop exits only by break on success or by an exception. handleException__
-                // counts attempts in num and throws once Ice will not retry.
+                // counts attempts in cnt__ and throws once Ice will not retry.
                 // handleExceptionWrapper__ throws when the wrapper says a resend is not allowed.
                 while (true)
                 {
-                    Ice.ObjectDel_ delegate2 = null;
+                    Ice.ObjectDel_ delBase__ = null;
                     try
                     {
-                        delegate2 = base.getDelegate__(false);
-                        QuickOrder.ReportDel_ del = (QuickOrder.ReportDel_) delegate2;
+                        delBase__ = base.getDelegate__(false);
+                        QuickOrder.ReportDel_ del = (QuickOrder.ReportDel_) delBase__;
                         del.LoginCallBack(bSuccess, strErrInfo, context__, observer);
                         break;
                     }
                     catch (IceInternal.LocalExceptionWrapper wrapper)
                     {
-                        base.handleExceptionWrapper__(delegate2, wrapper, observer);
+                        base.handleExceptionWrapper__(delBase__, wrapper, observer);
                     }
                     catch (Ice.LocalException exception)
                     {
-                        base.handleException__(delegate2, exception, true, ref num, observer);
+                        base.handleException__(delBase__, exception, true, ref cnt__, observer);
                     }
                 }
             }
@@ -254,45 +254,45 @@ namespace QuickOrder
         {
             // The completion callback receives no results, because these operations return
             // nothing.
-            IceInternal.OnewayOutgoingAsync<QuickOrder.Callback_Report_LoginCallBack> relativeTo = new IceInternal.OnewayOutgoingAsync<QuickOrder.Callback_Report_LoginCallBack>(this, "LoginCallBack", new IceInternal.ProxyOnewayCallback<QuickOrder.Callback_Report_LoginCallBack>(this.LoginCallBack_completed__), cookie__);
+            IceInternal.OnewayOutgoingAsync<QuickOrder.Callback_Report_LoginCallBack> result__ = new IceInternal.OnewayOutgoingAsync<QuickOrder.Callback_Report_LoginCallBack>(this, "LoginCallBack", new IceInternal.ProxyOnewayCallback<QuickOrder.Callback_Report_LoginCallBack>(this.LoginCallBack_completed__), cookie__);
             // The callback is attached before send__, so a completion that happens during sending
             // still reaches it.
             if (cb__ != null)
             {
-                relativeTo.whenCompletedWithAsyncCallback(cb__);
+                result__.whenCompletedWithAsyncCallback(cb__);
             }
             try
             {
-                relativeTo.prepare__("LoginCallBack", Ice.OperationMode.Normal, ctx__, explicitContext__);
-                IceInternal.BasicStream stream = relativeTo.startWriteParams__(Ice.FormatType.DefaultFormat);
+                result__.prepare__("LoginCallBack", Ice.OperationMode.Normal, ctx__, explicitContext__);
+                IceInternal.BasicStream stream = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
                 // bSuccess is written before strErrInfo, and the receiving side must read them in
                 // the same order.
                 stream.writeBool(bSuccess);
                 stream.writeString(strErrInfo);
-                relativeTo.endWriteParams__();
-                relativeTo.send__(true);
+                result__.endWriteParams__();
+                result__.send__(true);
             }
             catch (Ice.LocalException exception)
             {
                 // Failures while preparing or sending are stored in the AsyncResult rather than
                 // thrown. The caller always gets a result back and sees the error only through
                 // end_.
-                relativeTo.exceptionAsync__(exception);
+                result__.exceptionAsync__(exception);
             }
-            return relativeTo;
+            return result__;
         }
 
         private Ice.AsyncResult<QuickOrder.Callback_Report_ReportOrder> begin_ReportOrder(ReportStruct rs, Dictionary<string, string> ctx__, bool explicitContext__, Ice.AsyncCallback cb__, object cookie__)
         {
-            IceInternal.OnewayOutgoingAsync<QuickOrder.Callback_Report_ReportOrder> relativeTo = new IceInternal.OnewayOutgoingAsync<QuickOrder.Callback_Report_ReportOrder>(this, "ReportOrder", new IceInternal.ProxyOnewayCallback<QuickOrder.Callback_Report_ReportOrder>(this.ReportOrder_completed__), cookie__);
+            IceInternal.OnewayOutgoingAsync<QuickOrder.Callback_Report_ReportOrder> result__ = new IceInternal.OnewayOutgoingAsync<QuickOrder.Callback_Report_ReportOrder>(this, "ReportOrder", new IceInternal.ProxyOnewayCallback<QuickOrder.Callback_Report_ReportOrder>(this.ReportOrder_completed__), cookie__);
             if (cb__ != null)
             {
-                relativeTo.whenCompletedWithAsyncCallback(cb__);
+                result__.whenCompletedWithAsyncCallback(cb__);
             }
             try
             {
-                relativeTo.prepare__("ReportOrder", Ice.OperationMode.Normal, ctx__, explicitContext__);
-                IceInternal.BasicStream stream = relativeTo.startWriteParams__(Ice.FormatType.DefaultFormat);
+                result__.prepare__("ReportOrder", Ice.OperationMode.Normal, ctx__, explicitContext__);
+                IceInternal.BasicStream stream = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
                 // A null report is sent as a default-constructed ReportStruct, so the receiver
                 // cannot tell a null argument from an empty report.
                 if (rs == null)
@@ -304,14 +304,14 @@ namespace QuickOrder
                 {
                     rs.write__(stream);
                 }
-                relativeTo.endWriteParams__();
-                relativeTo.send__(true);
+                result__.endWriteParams__();
+                result__.send__(true);
             }
             catch (Ice.LocalException exception)
             {
-                relativeTo.exceptionAsync__(exception);
+                result__.exceptionAsync__(exception);
             }
-            return relativeTo;
+            return result__;
         }
 
         private void LoginCallBack_completed__(QuickOrder.Callback_Report_LoginCallBack cb__)
@@ -349,26 +349,26 @@ namespace QuickOrder
                 context__ = Ice.ObjectPrxHelperBase.emptyContext_;
             }
             Ice.Instrumentation.InvocationObserver observer = IceInternal.ObserverHelper.get(this, "ReportOrder", context__);
-            int num = 0;
+            int cnt__ = 0;
             try
             {
                 while (true)
                 {
-                    Ice.ObjectDel_ delegate2 = null;
+                    Ice.ObjectDel_ delBase__ = null;
                     try
                     {
-                        delegate2 = base.getDelegate__(false);
-                        QuickOrder.ReportDel_ del = (QuickOrder.ReportDel_) delegate2;
+                        delBase__ = base.getDelegate__(false);
+                        QuickOrder.ReportDel_ del = (QuickOrder.ReportDel_) delBase__;
                         del.ReportOrder(rs, context__, observer);
                         break;
                     }
                     catch (IceInternal.LocalExceptionWrapper wrapper)
                     {
-                        base.handleExceptionWrapper__(delegate2, wrapper, observer);
+                        base.handleExceptionWrapper__(delBase__, wrapper, observer);
                     }
                     catch (Ice.LocalException exception)
                     {
-                        base.handleException__(delegate2, exception, true, ref num, observer);
+                        base.handleException__(delBase__, exception, true, ref cnt__, observer);
                     }
                 }
             }
