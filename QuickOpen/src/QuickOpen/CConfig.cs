@@ -39,9 +39,9 @@ namespace QuickOpen
         [MarshalAs(UnmanagedType.I4)]
         public int iAxisX;                                              //x坐标标准
         [MarshalAs(UnmanagedType.I4)]
-        public int e_type;                                              //是否面积线图
+        public int iEffect;                                             //切换效果
         [MarshalAs(UnmanagedType.I4)]
-        public int iFrontShown;                                         //是否有声音
+        public int iFrontShown;                                         //窗口前端显示
         [MarshalAs(UnmanagedType.I4)]
         public int iRollBack;                                           //回头撤单
         [MarshalAs(UnmanagedType.I4)]

@@ -355,7 +355,7 @@ namespace QuickOpen
                 MyClient.config_info.iEntrustCheck = int.Parse(root.SelectSingleNode("EntrustCheck").InnerText);
                 MyClient.config_info.iLineType = int.Parse(root.SelectSingleNode("LineType").InnerText);
                 MyClient.config_info.iAxisX = int.Parse(root.SelectSingleNode("AxisX").InnerText);
-                MyClient.config_info.e_type = int.Parse(root.SelectSingleNode("Effect").InnerText);
+                MyClient.config_info.iEffect = int.Parse(root.SelectSingleNode("Effect").InnerText);
                 MyClient.config_info.iFrontShown = int.Parse(root.SelectSingleNode("FrontShown").InnerText);
                 MyClient.config_info.iRollBack = int.Parse(root.SelectSingleNode("RollBack").InnerText);
                 MyClient.config_info.iFollowType = int.Parse(root.SelectSingleNode("FollowType").InnerText);

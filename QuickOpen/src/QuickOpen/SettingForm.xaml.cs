@@ -101,7 +101,7 @@ namespace QuickOpen
                     listBox1.Items.Insert(0, checkBox);
             }
 
-            comboBox1.SelectedIndex = MyClient.config_info.e_type;
+            comboBox1.SelectedIndex = MyClient.config_info.iEffect;
             // Setting IsChecked fires checkBox1 and FrontShownCB handlers, which write the same
             // values back to config_info.
             if (MyClient.config_info.iEntrustCheck == 1)
@@ -398,7 +398,7 @@ namespace QuickOpen
         /// </summary>
         private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            MyClient.config_info.e_type = comboBox1.SelectedIndex;
+            MyClient.config_info.iEffect = comboBox1.SelectedIndex;
 
             // iFollowType: 0 is off, and otherwise it is the mode index plus 1. For example, 多进一出
             // at index 1 is stored as 2, and Init maps 2 back to index 1.

@@ -41,7 +41,7 @@ namespace QuickOpen
             Content = page;
 
             DoubleAnimation da = new DoubleAnimation(0, 1, TimeSpan.FromSeconds(0.3));
-            switch (MyClient.config_info.e_type)
+            switch (MyClient.config_info.iEffect)
             {
                 case 1:
                     BeginAnimation(OpacityProperty, da);
