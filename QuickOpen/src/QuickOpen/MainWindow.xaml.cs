@@ -977,15 +977,15 @@ namespace QuickOpen
                 string source = words[0];
                 for (int j = 0; j < source.Length; j++)
                 {
-                    char temp = source[j];
-                    if ((temp >= 'A' && temp <= 'Z') || (temp >= 'a' && temp <= 'z'))
+                    char ch = source[j];
+                    if ((ch >= 'A' && ch <= 'Z') || (ch >= 'a' && ch <= 'z'))
                     {
                         bFound = true;
                     }
 
                     if (bFound)
                     {
-                        key += temp;
+                        key += ch;
                     }
                 }
                 if (key.CompareTo(TradeList[i].config.contract_code) == 0)

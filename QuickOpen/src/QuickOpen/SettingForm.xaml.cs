@@ -193,17 +193,17 @@ namespace QuickOpen
 
             foreach (CheckBox check in listBox1.Items)
             {
-                string s = check.Name;
-                string t = "";
+                string strCode = check.Name;
+                string strPrefix = "";
                 // The XML element is named by the letters before the first digit of the code, so
                 // codes sharing that prefix share one element and a checked code is matched by
                 // prefix only. The full code goes in the "name" attribute, and an unchecked code
                 // removes the element only when it names that code.
-                foreach (char c in s)
+                foreach (char c in strCode)
                 {    
                     if ('0' <= c && c <= '9')
                         break;
-                    t += c;
+                    strPrefix += c;
                 }
 
                 if (check.IsChecked == true)
@@ -213,7 +213,7 @@ namespace QuickOpen
                     {
                         foreach (XmlNode xn in xNode.ChildNodes)
                         {
-                            if (xn.Name == t)
+                            if (xn.Name == strPrefix)
                             {
                                 bBeen = true;
                                 break;
@@ -222,8 +222,8 @@ namespace QuickOpen
                     }
                     if (!bBeen)//不存在
                     {
-                        XmlElement child = xDoc.CreateElement(t);
-                        child.SetAttribute("name", s);
+                        XmlElement child = xDoc.CreateElement(strPrefix);
+                        child.SetAttribute("name", strCode);
                         // New contracts start with -1 for stopWin and stopLose.
                         child.SetAttribute("stopWin", "-1");
                         child.SetAttribute("stopLose", "-1");
@@ -235,7 +235,7 @@ namespace QuickOpen
                     bBeen = false;
                     foreach (TabItem tab in m_Parent.tabControl1.Items)
                     {
-                        if (s == tab.Name)
+                        if (strCode == tab.Name)
                         {
                             bBeen = true;
                             break;
@@ -245,8 +245,8 @@ namespace QuickOpen
                     }
                     if (bBeen == false)
                     {
-                        MyClient.strCodeList.Add(s);
-                        m_Parent.FormFresh(s);
+                        MyClient.strCodeList.Add(strCode);
+                        m_Parent.FormFresh(strCode);
                     }
                 }
                 else
@@ -255,7 +255,7 @@ namespace QuickOpen
                     {
                         foreach (XmlNode xn in xNode.ChildNodes)
                         {
-                            if (xn.Name == t && ((XmlElement)xn).GetAttribute("name") == s)
+                            if (xn.Name == strPrefix && ((XmlElement)xn).GetAttribute("name") == strCode)
                             {
                                 xNode.RemoveChild(xn);
                                 break;
@@ -268,19 +268,19 @@ namespace QuickOpen
                     // collection.
                     foreach (TabItem tab in m_Parent.tabControl1.Items)
                     {
-                        if (s == tab.Name)
+                        if (strCode == tab.Name)
                         {
-                            m_Parent.DelTabItem(s);
+                            m_Parent.DelTabItem(strCode);
                             break;
                         }
                     }
                     // The break is required because removing from strCodeList inside its own
                     // foreach would make the next iteration throw.
-                    foreach (string sttr in MyClient.strCodeList)
+                    foreach (string strItem in MyClient.strCodeList)
                     {
-                        if (s==sttr)
+                        if (strCode==strItem)
                         {
-                            MyClient.strCodeList.Remove(sttr);
+                            MyClient.strCodeList.Remove(strItem);
                             break;
                         }
                     }

@@ -1125,17 +1125,17 @@ namespace QuickOpen
         {
             try
             {
-                Line temp = sender as Line;
-                temp.StrokeThickness = 2;
-                temp.Opacity = 0.8;
+                Line line = sender as Line;
+                line.StrokeThickness = 2;
+                line.Opacity = 0.8;
                 // The dash array is in units of stroke thickness, so 2 and 4 at thickness 2 give 4
                 // px dashes with 8 px gaps.
                 DoubleCollection dc = new DoubleCollection();
                 dc.Add(2);
                 dc.Add(4);
-                temp.StrokeDashArray = dc;
+                line.StrokeDashArray = dc;
 
-                temp.Stroke = new SolidColorBrush(Colors.White);
+                line.Stroke = new SolidColorBrush(Colors.White);
             }
             catch (System.Exception)
             {
@@ -1153,15 +1153,15 @@ namespace QuickOpen
                     bChartInit = true;
                 }
 
-                Line temp = sender as Line;
-                temp.StrokeThickness = 2;
-                temp.Opacity = 0.8;
+                Line line = sender as Line;
+                line.StrokeThickness = 2;
+                line.Opacity = 0.8;
                 DoubleCollection dc = new DoubleCollection();
                 dc.Add(2);
                 dc.Add(4);
-                temp.StrokeDashArray = dc;
+                line.StrokeDashArray = dc;
 
-                temp.Stroke = new SolidColorBrush(Colors.White);
+                line.Stroke = new SolidColorBrush(Colors.White);
             }
             catch (System.Exception)
             {
